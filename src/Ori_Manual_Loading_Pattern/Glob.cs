@@ -7,6 +7,12 @@ namespace Ori_Manual_Loading_Pattern
     public static class Glob
     {
         /// <summary>
+        /// Language of the whole program: 0 English, 1 Chinese, 2 the third item of the language
+        /// combo. The designer texts are Chinese.
+        /// </summary>
+        public static int version_language = 1;
+
+        /// <summary>
         /// Parses user text as a number, allowing one trailing e, ° or π as a factor. For example
         /// "2π" gives 2π, "90°" gives about 1.5708 rad, and a lone "e" or "π" gives the constant
         /// itself.

@@ -8,7 +8,7 @@ namespace Ori_Manual_Loading_Pattern {
     /// Shared state for the loading planner, held in static fields so every part of the program
     /// reads and writes the same geometry, box and layer data without passing it around.
     /// </summary>
-    public class ManualLoadingForm : Form 
+    public partial class ManualLoadingForm : Form 
     {
         public static bool Is_max_loding = false;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using static Glob;
+using static Ori_Manual_Loading_Pattern.Glob;
 
 namespace Ori_Manual_Loading_Pattern
 {

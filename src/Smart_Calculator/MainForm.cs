@@ -8,7 +8,6 @@ using System.Data.OleDb;                      // for database access
 using System.Diagnostics;                         // for stop watch
 using System.Diagnostics.Eventing.Reader;      // for eventlog reader
 using System.Runtime.InteropServices;      // interrupt service & sound
-using Excel = Microsoft.Office.Interop.Excel; // in add reference  to .NET assembles
 using System.Drawing.Drawing2D;             // for zooming line width
 using System.Reflection;                    // for MethodInfo
 using System.Threading;                     // for calc thread

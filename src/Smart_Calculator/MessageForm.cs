@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Ori_Manual_Loading_Pattern;
 
 namespace Smart_Calculator
 {

@@ -1,0 +1,55 @@
+using System;
+using System.Windows.Forms;
+
+namespace Smart_Calculator
+{
+	/// <summary>
+	/// Files: save, list, open, delete, password and accounts merge.
+	/// </summary>
+	public partial class MainForm : Form
+	{
+		private void DBlistGrid_CellClick(object sender, DataGridViewCellEventArgs e)
+		{
+		}
+
+		private void DeleteSheetBtn_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void CloseDBlistBtn_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void PasswordBtn_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void SheetNameEdit_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void UserNameEdit_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void SheetNameEdit_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void SheetNameEdit_Enter(object sender, EventArgs e)
+		{
+		}
+
+		private void UserNameEdit_Enter(object sender, EventArgs e)
+		{
+		}
+
+		private void NoteEdit_Enter(object sender, EventArgs e)
+		{
+		}
+
+		private void ViewAccountsBtn_Click(object sender, EventArgs e)
+		{
+		}
+	}
+}

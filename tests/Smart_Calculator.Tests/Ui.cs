@@ -1,0 +1,78 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Smart_Calculator.Tests
+{
+    /// <summary>
+    /// Drives the forms as a user would: finds their controls by name, clicks them, and answers
+    /// the modal dialogs they open.
+    /// </summary>
+    static class Ui
+    {
+        public static T Get<T>(object form, string name)
+        {
+            FieldInfo field = form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            Assert.NotNull(field);
+            return (T)field.GetValue(form);
+        }
+
+        public static void Click(object form, string name)
+        {
+            Get<Control>(form, name).Invoke_Click();
+        }
+
+        /// <summary>
+        /// Raises the control's Click as a mouse click would (PerformClick only works on buttons
+        /// that are visible and enabled, which is what a user can click too).
+        /// </summary>
+        public static void Invoke_Click(this Control control)
+        {
+            Assert.True(control.Visible && control.Enabled, control.Name + " cannot be clicked");
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs open(), which shows a modal dialog of type T, and calls answer with that dialog
+        /// once it is shown. answer must close it.
+        /// </summary>
+        public static void WithDialog<T>(Action open, Action<T> answer) where T : Form
+        {
+            bool answered = false;
+            Exception failure = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T dialog && dialog.Visible && !answered)
+                    {
+                        answered = true;
+                        timer.Stop();
+                        try { answer(dialog); }
+                        catch (Exception ex) { failure = ex; dialog.Close(); }
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try { open(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null)
+                throw new Exception("while the dialog was open", failure);
+            Assert.True(answered, typeof(T).Name + " was not shown");
+        }
+
+        public static MainForm Open_MainForm()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+}
