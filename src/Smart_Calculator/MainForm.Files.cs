@@ -51,5 +51,29 @@ namespace Smart_Calculator
 		private void ViewAccountsBtn_Click(object sender, EventArgs e)
 		{
 		}
+
+		private void ReadBtn_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void ClearBtn_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void PrintBtn_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void InfoBtn_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+		{
+		}
+
+		private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+		{
+		}
 	}
 }

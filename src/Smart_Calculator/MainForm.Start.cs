@@ -64,5 +64,21 @@ namespace Smart_Calculator
 			using (ManualLoadingForm loading_form = new ManualLoadingForm())
 				loading_form.ShowDialog();
 		}
+
+		private void MainForm_Load(object sender, EventArgs e)
+		{
+			Select_Field(0);
+		}
+
+		/// <summary>
+		/// Shows MessageForm in the given mode; the caller reads its flags afterwards.
+		/// </summary>
+		private static void Ask(int mode)
+		{
+			MessageForm.messform_mode = mode;
+			MessageForm.form_no_clicked = false;
+			using (MessageForm message_form = new MessageForm())
+				message_form.ShowDialog();
+		}
 	}
 }

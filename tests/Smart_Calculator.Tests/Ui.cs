@@ -32,7 +32,15 @@ namespace Smart_Calculator.Tests
         public static void Invoke_Click(this Control control)
         {
             Assert.True(control.Visible && control.Enabled, control.Name + " cannot be clicked");
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            Raise(control, "OnClick");
+        }
+
+        /// <summary>
+        /// Raises an event of the control through its protected On... method.
+        /// </summary>
+        public static void Raise(Control control, string on_method)
+        {
+            typeof(Control).GetMethod(on_method, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(control, new object[] { EventArgs.Empty });
         }
 
