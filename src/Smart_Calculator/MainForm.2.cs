@@ -686,7 +686,7 @@ namespace Smart_Calculator
             CalculatorPanel.Location = new Point(0, 0);
             CalculatorPanel.Margin = new Padding(4, 3, 4, 3);
             CalculatorPanel.Name = "CalculatorPanel";
-            CalculatorPanel.Size = new Size(598, 300);
+            CalculatorPanel.Size = new Size(598, 572);
             CalculatorPanel.TabIndex = 0;
             // 
             // LoadFitCurveGrid
@@ -814,7 +814,7 @@ namespace Smart_Calculator
             CalFieldspanel.Location = new Point(0, 0);
             CalFieldspanel.Margin = new Padding(4, 3, 4, 3);
             CalFieldspanel.Name = "CalFieldspanel";
-            CalFieldspanel.Size = new Size(509, 215);
+            CalFieldspanel.Size = new Size(509, 542);
             CalFieldspanel.TabIndex = 3;
             // 
             // CalField15Panel
@@ -1057,6 +1057,7 @@ namespace Smart_Calculator
             PBtn.TabIndex = 1;
             PBtn.Text = "P";
             PBtn.UseVisualStyleBackColor = true;
+            PBtn.Click += new EventHandler(ABtn_Click);
             // 
             // Result15Panel
             // 

@@ -1,7 +1,8 @@
 namespace Smart_Calculator {
     public partial class MainForm : System.Windows.Forms.Form {
         /// <summary>
-        /// Rows B and A, built like row C.
+        /// Rows B and A, built like row C; the formula editor, the message boxes and the table with
+        /// its search box (the search box's children follow in Part7).
         /// </summary>
         private void InitializeComponentPart6() {
             this.B3Label.Visible = false;
@@ -310,6 +311,289 @@ namespace Smart_Calculator {
             this.Equal0Label.Size = new System.Drawing.Size(25, 25);
             this.Equal0Label.TabIndex = 0;
             this.Equal0Label.Text = "=";
+            // 
+            // MiddleButtonPanel
+            // 
+            this.MiddleButtonPanel.Controls.Add(this.FormulaEdit);
+            this.MiddleButtonPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.MiddleButtonPanel.Location = new System.Drawing.Point(0, 542);
+            this.MiddleButtonPanel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.MiddleButtonPanel.Name = "MiddleButtonPanel";
+            this.MiddleButtonPanel.Size = new System.Drawing.Size(598, 30);
+            this.MiddleButtonPanel.TabIndex = 4;
+            // 
+            // FormulaEdit
+            // 
+            this.FormulaEdit.BackColor = System.Drawing.SystemColors.Window;
+            this.FormulaEdit.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.FormulaEdit.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormulaEdit.Location = new System.Drawing.Point(2, 3);
+            this.FormulaEdit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.FormulaEdit.Name = "FormulaEdit";
+            this.FormulaEdit.Size = new System.Drawing.Size(590, 25);
+            this.FormulaEdit.TabIndex = 0;
+            this.FormulaEdit.TextChanged += new System.EventHandler(this.FormulaEdit_TextChanged);
+            // 
+            // ResizePanel
+            // 
+            this.ResizePanel.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.ResizePanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ResizePanel.Location = new System.Drawing.Point(0, 698);
+            this.ResizePanel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.ResizePanel.Name = "ResizePanel";
+            this.ResizePanel.Size = new System.Drawing.Size(598, 4);
+            this.ResizePanel.TabIndex = 6;
+            // 
+            // MessPanel
+            // 
+            this.MessPanel.Controls.Add(this.MainMess);
+            this.MessPanel.Controls.Add(this.DynamicMessPanel);
+            this.MessPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.MessPanel.Location = new System.Drawing.Point(0, 702);
+            this.MessPanel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.MessPanel.Name = "MessPanel";
+            this.MessPanel.Size = new System.Drawing.Size(598, 98);
+            this.MessPanel.TabIndex = 7;
+            // 
+            // DynamicMessPanel
+            // 
+            this.DynamicMessPanel.Controls.Add(this.MessEdit);
+            this.DynamicMessPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.DynamicMessPanel.Location = new System.Drawing.Point(0, 0);
+            this.DynamicMessPanel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.DynamicMessPanel.Name = "DynamicMessPanel";
+            this.DynamicMessPanel.Size = new System.Drawing.Size(598, 36);
+            this.DynamicMessPanel.TabIndex = 1;
+            // 
+            // MessEdit
+            // 
+            this.MessEdit.BackColor = System.Drawing.Color.Ivory;
+            this.MessEdit.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.MessEdit.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MessEdit.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.MessEdit.ForeColor = System.Drawing.Color.Blue;
+            this.MessEdit.Location = new System.Drawing.Point(0, 0);
+            this.MessEdit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.MessEdit.Name = "MessEdit";
+            this.MessEdit.ReadOnly = true;
+            this.MessEdit.Size = new System.Drawing.Size(598, 36);
+            this.MessEdit.TabIndex = 0;
+            this.MessEdit.TabStop = false;
+            this.MessEdit.Text = "";
+            // 
+            // MainMess
+            // 
+            this.MainMess.BackColor = System.Drawing.Color.White;
+            this.MainMess.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.MainMess.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MainMess.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.MainMess.Location = new System.Drawing.Point(0, 36);
+            this.MainMess.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.MainMess.Name = "MainMess";
+            this.MainMess.ReadOnly = true;
+            this.MainMess.Size = new System.Drawing.Size(598, 62);
+            this.MainMess.TabIndex = 0;
+            this.MainMess.TabStop = false;
+            this.MainMess.Text = "";
+            // 
+            // TablePanel
+            // 
+            this.TablePanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.TablePanel.Controls.Add(this.TableGrid);
+            this.TablePanel.Controls.Add(this.TableBottomPanel);
+            this.TablePanel.Controls.Add(this.TableTopPanel);
+            this.TablePanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TablePanel.Location = new System.Drawing.Point(600, 31);
+            this.TablePanel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.TablePanel.Name = "TablePanel";
+            this.TablePanel.Size = new System.Drawing.Size(580, 740);
+            this.TablePanel.TabIndex = 1;
+            // 
+            // TableGrid
+            // 
+            this.TableGrid.AllowUserToResizeRows = false;
+            this.TableGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.TableGrid.BackgroundColor = System.Drawing.Color.White;
+            this.TableGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.TableGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn1,
+            this.dataGridViewTextBoxColumn2,
+            this.dataGridViewTextBoxColumn3,
+            this.dataGridViewTextBoxColumn4,
+            this.Dose,
+            this.Column1,
+            this.Column2,
+            this.Column3,
+            this.Column4,
+            this.Column5,
+            this.Column6,
+            this.Column7,
+            this.Column8,
+            this.Column9,
+            this.Column10,
+            this.Column11});
+            this.TableGrid.ContextMenuStrip = this.TablecontextMenu;
+            this.TableGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TableGrid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
+            this.TableGrid.Location = new System.Drawing.Point(0, 60);
+            this.TableGrid.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.TableGrid.Name = "TableGrid";
+            this.TableGrid.RowHeadersVisible = false;
+            this.TableGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.TableGrid.Size = new System.Drawing.Size(578, 627);
+            this.TableGrid.TabIndex = 1;
+            this.TableGrid.TabStop = false;
+            this.TableGrid.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.TableGrid_ColumnHeaderMouseClick);
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.FillWeight = 60F;
+            this.dataGridViewTextBoxColumn1.HeaderText = "N°";
+            this.dataGridViewTextBoxColumn1.MinimumWidth = 30;
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            this.dataGridViewTextBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn2
+            // 
+            this.dataGridViewTextBoxColumn2.HeaderText = "A";
+            this.dataGridViewTextBoxColumn2.MinimumWidth = 30;
+            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
+            this.dataGridViewTextBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn3
+            // 
+            this.dataGridViewTextBoxColumn3.HeaderText = "B";
+            this.dataGridViewTextBoxColumn3.MinimumWidth = 30;
+            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
+            this.dataGridViewTextBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn4
+            // 
+            this.dataGridViewTextBoxColumn4.HeaderText = "C";
+            this.dataGridViewTextBoxColumn4.MinimumWidth = 30;
+            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
+            this.dataGridViewTextBoxColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Dose
+            // 
+            this.Dose.HeaderText = "D";
+            this.Dose.MinimumWidth = 30;
+            this.Dose.Name = "Dose";
+            this.Dose.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column1
+            // 
+            this.Column1.HeaderText = "E";
+            this.Column1.MinimumWidth = 30;
+            this.Column1.Name = "Column1";
+            this.Column1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column2
+            // 
+            this.Column2.HeaderText = "F";
+            this.Column2.MinimumWidth = 30;
+            this.Column2.Name = "Column2";
+            this.Column2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column3
+            // 
+            this.Column3.HeaderText = "G";
+            this.Column3.MinimumWidth = 30;
+            this.Column3.Name = "Column3";
+            this.Column3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column4
+            // 
+            this.Column4.HeaderText = "H";
+            this.Column4.MinimumWidth = 30;
+            this.Column4.Name = "Column4";
+            this.Column4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column5
+            // 
+            this.Column5.HeaderText = "I";
+            this.Column5.MinimumWidth = 30;
+            this.Column5.Name = "Column5";
+            this.Column5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column6
+            // 
+            this.Column6.HeaderText = "J";
+            this.Column6.MinimumWidth = 30;
+            this.Column6.Name = "Column6";
+            this.Column6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column7
+            // 
+            this.Column7.HeaderText = "K";
+            this.Column7.MinimumWidth = 30;
+            this.Column7.Name = "Column7";
+            this.Column7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column8
+            // 
+            this.Column8.HeaderText = "L";
+            this.Column8.MinimumWidth = 30;
+            this.Column8.Name = "Column8";
+            this.Column8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column9
+            // 
+            this.Column9.HeaderText = "M";
+            this.Column9.MinimumWidth = 30;
+            this.Column9.Name = "Column9";
+            this.Column9.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column10
+            // 
+            this.Column10.HeaderText = "N";
+            this.Column10.MinimumWidth = 30;
+            this.Column10.Name = "Column10";
+            this.Column10.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column11
+            // 
+            this.Column11.FillWeight = 150F;
+            this.Column11.HeaderText = "注释";
+            this.Column11.MinimumWidth = 30;
+            this.Column11.Name = "Column11";
+            this.Column11.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // TableBottomPanel
+            // 
+            this.TableBottomPanel.Controls.Add(this.SearchPanel);
+            this.TableBottomPanel.Controls.Add(this.ZoomPanel);
+            this.TableBottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.TableBottomPanel.Location = new System.Drawing.Point(0, 687);
+            this.TableBottomPanel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.TableBottomPanel.Name = "TableBottomPanel";
+            this.TableBottomPanel.Size = new System.Drawing.Size(578, 51);
+            this.TableBottomPanel.TabIndex = 2;
+            // 
+            // SearchPanel
+            // 
+            this.SearchPanel.Controls.Add(this.ReplaceAllCheck);
+            this.SearchPanel.Controls.Add(this.ReplaceLabel);
+            this.SearchPanel.Controls.Add(this.ResearchLabel);
+            this.SearchPanel.Controls.Add(this.ReplaceEdit);
+            this.SearchPanel.Controls.Add(this.SearchEdit);
+            this.SearchPanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.SearchPanel.Location = new System.Drawing.Point(52, 0);
+            this.SearchPanel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.SearchPanel.Name = "SearchPanel";
+            this.SearchPanel.Size = new System.Drawing.Size(270, 51);
+            this.SearchPanel.TabIndex = 37;
+            // 
+            // ReplaceAllCheck
+            // 
+            this.ReplaceAllCheck.AutoSize = true;
+            this.ReplaceAllCheck.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ReplaceAllCheck.Location = new System.Drawing.Point(186, 27);
+            this.ReplaceAllCheck.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.ReplaceAllCheck.Name = "ReplaceAllCheck";
+            this.ReplaceAllCheck.Size = new System.Drawing.Size(74, 17);
+            this.ReplaceAllCheck.TabIndex = 42;
         }
     }
 }

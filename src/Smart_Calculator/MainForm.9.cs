@@ -12,18 +12,22 @@ namespace Smart_Calculator
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(1088, 720);
+			this.ClientSize = new System.Drawing.Size(1180, 802);
 			this.Controls.Add(this.MtxPanel);
 			this.Controls.Add(this.InputSeriesPanel);
 			this.Controls.Add(this.InputDatetimePanel);
 			this.Controls.Add(this.TablePanel);
+			this.Controls.Add(this.Tot_Button_Panel);
+			this.Controls.Add(this.UniCalPanel);
 			this.Controls.Add(this.DBlistPanel);
 			this.Controls.Add(this.LeftControlPanel);
-			this.Controls.Add(this.TopControlPanel);
 			this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			this.Name = "MainForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "Smart Calculator";
+			this.Text = "智能计算器";
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.LeftControlPanel.ResumeLayout(false);
 			this.Operators_Panel.ResumeLayout(false);
 			this.Operators_Panel.PerformLayout();
 			this.Btns_FilePanel.ResumeLayout(false);

@@ -838,10 +838,10 @@ namespace Smart_Calculator
 			this.Operators_Panel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.Operators_Panel.Controls.Add(this.Btns_FilePanel);
 			this.Operators_Panel.Controls.Add(this.MethBtnsPanel);
-			this.Operators_Panel.Location = new System.Drawing.Point(-7, 320);
+			this.Operators_Panel.Location = new System.Drawing.Point(-7, 572);
 			this.Operators_Panel.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			this.Operators_Panel.Name = "Operators_Panel";
-			this.Operators_Panel.Size = new System.Drawing.Size(570, 126);
+			this.Operators_Panel.Size = new System.Drawing.Size(594, 126);
 			this.Operators_Panel.TabIndex = 5;
 			this.Operators_Panel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Operators_Panel_MouseMove);
 			// 

@@ -37,11 +37,11 @@ namespace Smart_Calculator.Tests
             Assert.Equal("24", Result(0));
             Assert.Equal("12+3*4", Ui.Get<Label>(form, "A0Label").Text);
 
-            Keys("B0Label", "ABtn", "DividBtn", "Digit2Btn");
+            Keys("CalField1Panel", "ABtn", "DividBtn", "Digit2Btn");
             Assert.Equal("A/2", Editor.Text);
             Assert.Equal("12", Result(1));
 
-            Keys("A1Label", "BackSpaceBtn", "Digit8Btn");
+            Keys("A0Label", "BackSpaceBtn", "Digit8Btn");
             Assert.Equal("36", Result(0));
             Assert.Equal("18", Result(1));
         }
