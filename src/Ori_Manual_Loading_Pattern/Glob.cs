@@ -13,6 +13,12 @@ namespace Ori_Manual_Loading_Pattern
         public static int version_language = 1;
 
         /// <summary>
+        /// The folder that holds egSmartCalDB and cnSmartCalDB (it stood for C:\ where the files
+        /// were first kept): the user's home folder unless set otherwise.
+        /// </summary>
+        public static string storage_root = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+
+        /// <summary>
         /// Parses user text as a number, allowing one trailing e, ° or π as a factor. For example
         /// "2π" gives 2π, "90°" gives about 1.5708 rad, and a lone "e" or "π" gives the constant
         /// itself.

@@ -229,7 +229,7 @@ namespace Ori_Manual_Loading_Pattern
             }
             else {  // boxes
                 if( !plane_map ) {
-                    if( Is_max_loding && this.CylinderOrientCombo.SelectedIndex == 3 && form_tot_num_boxes0 > 0 && form_tot_num_boxes1 > 0 ) {
+                    if( Is_max_loding && this.CylinderOrientCombo.SelectedIndex == 3 && (form_tot_num_boxes0 > 0 || form_tot_num_boxes1 > 0) ) {
                         Draw_2_Box_Piles_Rotation();
                         return;
                     }
@@ -772,23 +772,23 @@ namespace Ori_Manual_Loading_Pattern
 
         private string MinimumSurface_Or_MaxLoading_File_Path_Name( string year, string month, bool create_dir, out string DirPath )
         {
-            string loc = "C:\\egSmartCalDB";
+            string loc = Path.Combine( Glob.storage_root, "egSmartCalDB" );
             if( Ori_Manual_Loading_Pattern.ManualLoadingForm.language == 1 ) {
-                loc = "C:\\cnSmartCalDB";
+                loc = Path.Combine( Glob.storage_root, "cnSmartCalDB" );
             }
 
             string FileName = "MS";
-            string DirName = loc + "\\MinSurface";
-            string SubDirName = "\\MS";
+            string DirName = Path.Combine( loc, "MinSurface" );
+            string SubDirName = "MS";
 
             if( Ori_Manual_Loading_Pattern.ManualLoadingForm.Is_max_loding ) {
                 FileName = "ML";
-                DirName = loc + "\\MaxLoading";
-                SubDirName = "\\ML";
+                DirName = Path.Combine( loc, "MaxLoading" );
+                SubDirName = "ML";
             }
 
             SubDirName = SubDirName + year;
-            DirPath = DirName + SubDirName;
+            DirPath = Path.Combine( DirName, SubDirName );
             if( !Directory.Exists( DirPath ) ) {
                 if( create_dir ) {
                     System.IO.Directory.CreateDirectory( DirPath );
@@ -799,7 +799,7 @@ namespace Ori_Manual_Loading_Pattern
             }
 
             string FileNameExt = FileName + year + month + ".smc";
-            return DirPath + "\\" + FileNameExt;
+            return Path.Combine( DirPath, FileNameExt );
         }
     }
 }

@@ -47,13 +47,12 @@ namespace Ori_Manual_Loading_Pattern
             if (ok_to_save == false) return;
 
             DateTime pickDate = DateTime.Now;
-            string cur_time = pickDate.ToLongTimeString();
+            string cur_time = pickDate.ToString("HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             string hh_mm_ss = cur_time;
             if (cur_time.Contains(":") == true && cur_time.Length == 8)
             {
-                // ToLongTimeString of the form "hh:mm:ss" (8 characters) becomes "hhmmss", e.g.
-                // "14:22:33" -> "142233". Other culture formats are used unchanged, which would
-                // break the fixed 19-character ID layout.
+                // The 24-hour time "HH:mm:ss" (8 characters in every culture) becomes "hhmmss",
+                // e.g. "14:22:33" -> "142233", keeping the fixed 19-character ID layout.
                 hh_mm_ss = cur_time.Substring(0, 2) + cur_time.Substring(3, 2) +
                     cur_time.Substring(6, 2);
             }
@@ -83,9 +82,9 @@ namespace Ori_Manual_Loading_Pattern
                 CartonTBox.Text + "\t" + BottomTbox.Text + "\t" + TopTbox.Text + "\t" + LeftTbox.Text + "\t" + RightTbox.Text
                 + "\t" + BackTbox.Text + "\t" + FrontTbox.Text + "\t" + Contain_WLimitBox.Text + "\n";
             string str4 = "0\n";
-            // Only the minimum-surface page has an area grid, so max-loading sheets always store
-            // row 0.
-            if (Is_max_loding == false) str4 = AreaGrid.CurrentCell.RowIndex + "\n";
+            // Only the minimum-surface page has an area grid, so max-loading sheets, and sheets
+            // saved before any calculation, store row 0.
+            if (Is_max_loding == false && AreaGrid.CurrentCell != null) str4 = AreaGrid.CurrentCell.RowIndex + "\n";
             // A stored sheet is four newline-ended lines of tab-separated fields: ID, file name,
             // operator and note; charge type, orientation, box sizes, unit count and weight;
             // container sizes, margins and weight limit; selected area row. The terminator "END\r"
@@ -431,16 +430,16 @@ namespace Ori_Manual_Loading_Pattern
         {
             form_isloading = true;
             inner_operation = true;
-            string strComp = "C:\\egSmartCalDB";
-            if (language == 1) strComp = "C:\\cnSmartCalDB";
+            string strComp = Path.Combine(Glob.storage_root, "egSmartCalDB");
+            if (language == 1) strComp = Path.Combine(Glob.storage_root, "cnSmartCalDB");
             string header = "MS";
-            string dir1 = strComp + "\\MinSurface";
-            string dir = "\\MS";
+            string dir1 = Path.Combine(strComp, "MinSurface");
+            string dir = "MS";
             if (Is_max_loding == true)
             {
                 header = "ML";
-                dir1 = strComp + "\\MaxLoading";
-                dir = "\\ML";
+                dir1 = Path.Combine(strComp, "MaxLoading");
+                dir = "ML";
             }
 
             int yyyy_B = Convert.ToInt32(BegYearCombo.Text);
@@ -465,10 +464,11 @@ namespace Ori_Manual_Loading_Pattern
             int stp_E_pntr = -1;
             for (yyyy = yyyy_B; yyyy <= yyyy_E; yyyy++)
             {
-                // There is one directory per year, and within it one file per month whose name
-                // carries yyyymm at positions 2..7. Months outside the range are skipped before
-                // reading.
-                path = dir1 + dir + yyyy.ToString();
+                // There is one directory per year that has sheets (other years are skipped), and
+                // within it one file per month whose name carries yyyymm at positions 2..7. Months
+                // outside the range are skipped before reading.
+                path = Path.Combine(dir1, dir + yyyy.ToString());
+                if (!Directory.Exists(path)) continue;
                 string[] dirs = Directory.GetFiles(path, fileextname);
 
                 bool file_us_find = false;
@@ -575,13 +575,7 @@ namespace Ori_Manual_Loading_Pattern
                 }//end of foreach (string dir2 in dirs)
             }//end of for (yyyy = yyyy_B; yyyy <= yyyy_E; yyyy++
 
-            if (rowcount == 0)
-            {
-                inner_operation = false;
-                return;
-            }
-
-            //Clear the extra strs
+            //Clear the extra strs (every row when no sheet matches)
             int continuous_empty_count = 0;
             int jj;
             int ii;
@@ -597,9 +591,9 @@ namespace Ori_Manual_Loading_Pattern
                 for (jj = 0; jj < DBlistGrid.ColumnCount; jj++) DBlistGrid.Rows[ii].Cells[jj].Value = null;
             }
 
-            DBlistGrid.Rows[rowcount - 1].Cells[0].Selected = true;
+            if (rowcount > 0) DBlistGrid.CurrentCell = DBlistGrid.Rows[rowcount - 1].Cells[0];
             inner_operation = false;
-            Num_FilesLabel.Text = rowcount.ToString() + " 个文件";
+            Num_FilesLabel.Text = rowcount.ToString() + (language == 1 ? " 个文件" : " files");
 
             form_isloading = false;
         }

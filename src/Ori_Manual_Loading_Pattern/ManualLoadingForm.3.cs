@@ -163,7 +163,7 @@ namespace Ori_Manual_Loading_Pattern
 
                 //Draw inner sides
                 Draw_Innersides(0, clear_mode);
-                Draw_Innersides(2, clear_mode);
+                Draw_Innersides(3, clear_mode);
                 Draw_Innersides(4, clear_mode);
             }
             else if (maxy_pnt_idx == 5)
@@ -386,36 +386,41 @@ namespace Ori_Manual_Loading_Pattern
 
             inner_operation = true;
 
-            // Selects the first and the thirty-first day entries.
-            BegDateCombo.SelectedIndex = 0;
-            EndDateCombo.SelectedIndex = 30;
             DateTime t = DateTime.Now;
             int month = t.Month;
-            // In January the begin month would be index -1, so both combos use index 0. Otherwise
-            // the range runs from last month to this month. In March, for example, the indexes are
-            // 1 and 2.
-            if (month == 1)
+            // The dates are set only when the list is first opened (its year lists are still
+            // empty), so the dates the user picks apply to the next Read.
+            if (BegYearCombo.Items.Count == 0)
             {
-                BegMonCombo.SelectedIndex = 0;
-                EndMonCombo.SelectedIndex = 0;
-            }
-            else
-            {
-                BegMonCombo.SelectedIndex = month - 2;
-                EndMonCombo.SelectedIndex = month - 1;
+                // Selects the first and the thirty-first day entries.
+                BegDateCombo.SelectedIndex = 0;
+                EndDateCombo.SelectedIndex = 30;
+                // In January the begin month would be index -1, so both combos use index 0.
+                // Otherwise the range runs from last month to this month. In March, for example,
+                // the indexes are 1 and 2.
+                if (month == 1)
+                {
+                    BegMonCombo.SelectedIndex = 0;
+                    EndMonCombo.SelectedIndex = 0;
+                }
+                else
+                {
+                    BegMonCombo.SelectedIndex = month - 2;
+                    EndMonCombo.SelectedIndex = month - 1;
+                }
             }
 
 
-            string filepath = "C:\\egSmartCalDB";
+            string filepath = Path.Combine(Glob.storage_root, "egSmartCalDB");
             // Language 1 selects the cn folder. Every other value keeps the eg folder.
             if (language == 1)
-                filepath = "C:\\cnSmartCalDB";
+                filepath = Path.Combine(Glob.storage_root, "cnSmartCalDB");
 
-            string abs_path = filepath + "\\MinSurface";
+            string abs_path = Path.Combine(filepath, "MinSurface");
             string SheetID = "MS";
             if (Is_max_loding == true)
             {
-                abs_path = filepath + "\\MaxLoading";
+                abs_path = Path.Combine(filepath, "MaxLoading");
                 SheetID = "ML";
             }
             // The trailing wildcard matches every folder starting with MS or ML.
@@ -458,18 +463,22 @@ namespace Ori_Manual_Loading_Pattern
             }
 
             
-            BegYearCombo.Items.Clear();
-            EndYearCombo.Items.Clear();
-            // The year lists run from the earliest folder year to the current year. If no folder
-            // is found, only the current year is listed.
-            for (int i = min_year; i <= year; i++)
+            // The year lists are filled, like the dates, only when the list is first opened.
+            if (BegYearCombo.Items.Count == 0)
             {
-                BegYearCombo.Items.Add(i.ToString());
-                EndYearCombo.Items.Add(i.ToString());
+                BegYearCombo.Items.Clear();
+                EndYearCombo.Items.Clear();
+                // The year lists run from the earliest folder year to the current year. If no
+                // folder is found, only the current year is listed.
+                for (int i = min_year; i <= year; i++)
+                {
+                    BegYearCombo.Items.Add(i.ToString());
+                    EndYearCombo.Items.Add(i.ToString());
+                }
+                // Both combos start at the latest year.
+                BegYearCombo.SelectedIndex = EndYearCombo.Items.Count - 1;
+                EndYearCombo.SelectedIndex = EndYearCombo.Items.Count - 1;
             }
-            // Both combos start at the latest year.
-            BegYearCombo.SelectedIndex = EndYearCombo.Items.Count - 1;
-            EndYearCombo.SelectedIndex = EndYearCombo.Items.Count - 1;
 
             inner_operation = false;
             

@@ -398,7 +398,7 @@ namespace Ori_Manual_Loading_Pattern
             {
                 if (!plane_map)
                 {
-                    if (Is_max_loding && CylinderOrientCombo.SelectedIndex == 3 && form_tot_num_boxes0 > 0 && form_tot_num_boxes1 > 0)
+                    if (Is_max_loding && CylinderOrientCombo.SelectedIndex == 3 && (form_tot_num_boxes0 > 0 || form_tot_num_boxes1 > 0))
                     { Draw_2_Box_Piles_Rotation(); return; }
                     if (Get_Container_Coordinates_mm_Pixels()) { Draw_Container(false); }
                     Draw_Ref_Box();
@@ -461,7 +461,7 @@ namespace Ori_Manual_Loading_Pattern
             {
                 if (!plane_map)
                 {
-                    if (Is_max_loding && CylinderOrientCombo.SelectedIndex == 3 && form_tot_num_boxes0 > 0 && form_tot_num_boxes1 > 0)
+                    if (Is_max_loding && CylinderOrientCombo.SelectedIndex == 3 && (form_tot_num_boxes0 > 0 || form_tot_num_boxes1 > 0))
                     { Draw_2_Box_Piles_Rotation(); return; }
                     if (Get_Container_Coordinates_mm_Pixels()) { Draw_Container(false); }
                     Draw_Ref_Box();

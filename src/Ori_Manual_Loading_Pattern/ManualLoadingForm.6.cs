@@ -661,7 +661,7 @@ namespace Ori_Manual_Loading_Pattern
                     // through SelectionChanged.
                     inner_operation = true;
                     AreaGrid.Rows[kk].Selected = true;
-                    AreaGrid.Rows[kk].Cells[0].Selected = true;
+                    AreaGrid.CurrentCell = AreaGrid.Rows[kk].Cells[0];
                     Application.DoEvents();
                     inner_operation = false;
                     NumLayer_Select_Routine(kk, true);

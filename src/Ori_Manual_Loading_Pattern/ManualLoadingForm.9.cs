@@ -718,7 +718,7 @@ namespace Ori_Manual_Loading_Pattern
 			num = Three_Dimension_Box_MaxFillCal(contain_side2, contain_side0, contain_side1, box_W, box_D, box_H, out orient);
 			if (num > max_tot_boxes) {
 				max_tot_boxes = num;
-				form_box_side_parallel = 7;
+				form_box_side_parallel = 8;
 				form_box_row_align = orient;
 				max_form_box_layers = form_box_layers;
 				max_form_box_2D_Mrows = form_box_2D_Mrows;

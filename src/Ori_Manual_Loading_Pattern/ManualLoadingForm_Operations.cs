@@ -423,8 +423,9 @@ namespace Ori_Manual_Loading_Pattern
         } // Get vertex coordinates of container, including rotation
 
         /// <summary>
-        /// Each shift button does the same thing here: it clears the sheet ID and hides the read
-        /// panel if it is showing. Nothing happens when the panel is already hidden.
+        /// Each shift button clears the sheet ID and hides the read panel if it is showing, then
+        /// moves the current box by the step chosen in MoveStepUpDown (mm), stopping at the
+        /// container walls and at the boxes in its way.
         /// </summary>
         private void LeftShiftBtn_Click(object sender, EventArgs e)
         {
@@ -433,6 +434,7 @@ namespace Ori_Manual_Loading_Pattern
                 SheetIDBox.Text = "";
                 ReadPanel.Visible = false;
             }
+            Box_Left_Right_Moving(-mix_atof(MoveStepUpDown.Text));
         }
 
         private void RightShiftBtn_Click(object sender, EventArgs e)
@@ -442,6 +444,7 @@ namespace Ori_Manual_Loading_Pattern
                 SheetIDBox.Text = "";
                 ReadPanel.Visible = false;
             }
+            Box_Left_Right_Moving(mix_atof(MoveStepUpDown.Text));
         }
 
         private void BackShiftBtn_Click(object sender, EventArgs e)
@@ -451,6 +454,7 @@ namespace Ori_Manual_Loading_Pattern
                 SheetIDBox.Text = "";
                 ReadPanel.Visible = false;
             }
+            Box_Back_Front_Moving(-mix_atof(MoveStepUpDown.Text));
         }
 
         private void FrontShiftBtn_Click(object sender, EventArgs e)
@@ -460,6 +464,7 @@ namespace Ori_Manual_Loading_Pattern
                 SheetIDBox.Text = "";
                 ReadPanel.Visible = false;
             }
+            Box_Back_Front_Moving(mix_atof(MoveStepUpDown.Text));
         }
 
         /// <summary>
