@@ -51,6 +51,9 @@ namespace Smart_Calculator
 			{ "SumCombo", "A statistic of the selected column.", "所选列的统计值。" },
 			{ "SeriesBtn", "Fills the column with an arithmetic series.", "用等差级数填写所选列。" },
 			{ "ColumnFormatCombo", "Number format of the selected column.", "所选列的数字格式。" },
+			{ "SheetNameEdit", "File name: the data are saved under this name.", "文件名：数据以此名存文件。" },
+			{ "UserNameEdit", "User: who made this calculation.", "操作人：做此计算的人。" },
+			{ "NoteEdit", "Note: a remark saved with the file.", "注释：随文件存下的说明。" },
 		};
 
 		private Panel Field_Panel(int i)

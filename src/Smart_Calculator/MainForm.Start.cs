@@ -68,6 +68,7 @@ namespace Smart_Calculator
 		private void MainForm_Load(object sender, EventArgs e)
 		{
 			Select_Field(0);
+			Files_Load();
 		}
 
 		/// <summary>
