@@ -66,6 +66,11 @@ namespace Smart_Calculator
 			return (Label)Field_Panel(i).Controls["Result" + i + "Panel"].Controls["Result" + i + "Label"];
 		}
 
+		private TextBox Field_Note(int i)
+		{
+			return (TextBox)Field_Panel(i).Controls["Result" + i + "Panel"].Controls["Field" + i + "Note"];
+		}
+
 		/// <summary>
 		/// Makes row i current: it is highlighted and FormulaEdit holds its formula.
 		/// </summary>
@@ -85,10 +90,15 @@ namespace Smart_Calculator
 		/// </summary>
 		private void Insert_At_Caret(string text, int back)
 		{
-			int pos = FormulaEdit.SelectionStart;
-			FormulaEdit.Text = FormulaEdit.Text.Remove(pos, FormulaEdit.SelectionLength).Insert(pos, text);
-			FormulaEdit.Focus();
-			FormulaEdit.Select(pos + text.Length - back, 0);
+			Insert_At_Caret(FormulaEdit, text, back);
+		}
+
+		private static void Insert_At_Caret(TextBox box, string text, int back)
+		{
+			int pos = box.SelectionStart;
+			box.Text = box.Text.Remove(pos, box.SelectionLength).Insert(pos, text);
+			box.Focus();
+			box.Select(pos + text.Length - back, 0);
 		}
 
 		/// <summary>
@@ -207,8 +217,7 @@ namespace Smart_Calculator
 		{
 			StringBuilder text = new StringBuilder();
 			for (int i = 0; i < 16; i++)
-				text.Append((char)('A' + i) + "\t" + field_formula[i] + "\t" + Result_Label(i).Text + "\t" +
-					Field_Panel(i).Controls["Result" + i + "Panel"].Controls["Field" + i + "Note"].Text + "\r\n");
+				text.Append((char)('A' + i) + "\t" + field_formula[i] + "\t" + Result_Label(i).Text + "\t" + Field_Note(i).Text + "\r\n");
 			foreach (DataGridViewRow row in TableGrid.Rows)
 			{
 				if (row.IsNewRow)

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -32,11 +34,6 @@ namespace Smart_Calculator
 		private void Files_Load()
 		{
 			saved_record = Make_Record();
-		}
-
-		private TextBox Field_Note(int i)
-		{
-			return (TextBox)Field_Panel(i).Controls["Result" + i + "Panel"].Controls["Field" + i + "Note"];
 		}
 
 		private static string DB_Folder()
@@ -321,21 +318,9 @@ namespace Smart_Calculator
 			Table_Rows(n + 1);
 			for (int c = 1; c <= 14; c++)
 			{
-				double total = 0;
-				bool number = false;
-				for (int r = 0; r < n; r++)
-				{
-					try
-					{
-						total += Cell_Number(r, c);
-						number = true;
-					}
-					catch (Exception)
-					{
-					}
-				}
-				if (number)
-					TableGrid.Rows[n].Cells[c].Value = total;
+				List<double> numbers = Column_Numbers(c);     // the totals row is still empty
+				if (numbers.Count > 0)
+					TableGrid.Rows[n].Cells[c].Value = numbers.Sum();
 			}
 			TableGrid.Rows[n].Cells[15].Value = Glob.version_language == 1 ? "合计" : "Total";
 			form_specal_mode = -4;

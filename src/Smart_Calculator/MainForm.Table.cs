@@ -61,6 +61,25 @@ namespace Smart_Calculator
 			return Glob.mix_atof(text);
 		}
 
+		/// <summary>
+		/// The numbers of a letter column, its empty and non-numeric cells left out.
+		/// </summary>
+		private List<double> Column_Numbers(int col)
+		{
+			List<double> numbers = new List<double>();
+			for (int r = 0; r < Data_Rows(); r++)
+			{
+				try
+				{
+					numbers.Add(Cell_Number(r, col));
+				}
+				catch (Exception)
+				{
+				}
+			}
+			return numbers;
+		}
+
 		private string Cell_Text(int row, int col)
 		{
 			return Convert.ToString(TableGrid.Rows[row].Cells[col].FormattedValue);
@@ -157,10 +176,7 @@ namespace Smart_Calculator
 
 		private void Alabel_Click(object sender, EventArgs e)
 		{
-			int pos = TableEdit.SelectionStart;
-			TableEdit.Text = TableEdit.Text.Remove(pos, TableEdit.SelectionLength).Insert(pos, ((Label)sender).Text);
-			TableEdit.Focus();
-			TableEdit.Select(pos + 1, 0);
+			Insert_At_Caret(TableEdit, ((Label)sender).Text, 0);
 		}
 
 		/// <summary>
@@ -212,17 +228,7 @@ namespace Smart_Calculator
 				MainMess.Text = "";
 				return;
 			}
-			List<double> v = new List<double>();
-			for (int r = 0; r < Data_Rows(); r++)
-			{
-				try
-				{
-					v.Add(Cell_Number(r, cur_column));
-				}
-				catch (Exception)
-				{
-				}
-			}
+			List<double> v = Column_Numbers(cur_column);
 			double value = double.NaN;
 			if (v.Count > 0)
 			{
