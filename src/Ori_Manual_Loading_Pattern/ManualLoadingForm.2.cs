@@ -34,9 +34,6 @@ namespace Ori_Manual_Loading_Pattern
     {
       // The sheet is saved before g is disposed.
       Save_MinimumSurface_Or_MaxLoading_Sheet();
-      // Under Mono the grids raise SelectionChanged while they are disposed; their handlers then
-      // return at once instead of drawing with the disposed g.
-      form_isloading = true;
       g.Dispose();
     }
 

@@ -139,13 +139,12 @@ namespace Smart_Calculator
 				pos++;
 				return letter_value(c);
 			}
-			if (char.IsDigit(c) || c == '.' || c == 'π' || (c == 'e' && !Function_Ahead()))
+			if (char.IsDigit(c) || c == '.' || c == 'π' || c == 'e')
 			{
 				int start = pos;
 				while (pos < text.Length && (char.IsDigit(text[pos]) || text[pos] == '.'))
 					pos++;
-				if (pos < text.Length && (text[pos] == 'e' || text[pos] == 'π' || text[pos] == '°') &&
-					!(text[pos] == 'e' && Function_Ahead()))
+				if (pos < text.Length && (text[pos] == 'e' || text[pos] == 'π' || text[pos] == '°'))
 					pos++;
 				return Glob.mix_atof(text.Substring(start, pos - start));
 			}
@@ -181,17 +180,6 @@ namespace Smart_Calculator
 				case "cosh": return Checked(Math.Cosh(x));
 				default: return Math.Tanh(x);
 			}
-		}
-
-		/// <summary>
-		/// True when the lower-case run at pos is a function name rather than the constant e.
-		/// </summary>
-		private bool Function_Ahead()
-		{
-			int end = pos;
-			while (end < text.Length && char.IsLower(text[end]))
-				end++;
-			return end - pos > 1;
 		}
 	}
 }

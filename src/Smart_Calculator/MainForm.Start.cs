@@ -61,8 +61,7 @@ namespace Smart_Calculator
 		{
 			ManualLoadingForm.Is_max_loding = max_loading;
 			ManualLoadingForm.language = Glob.version_language;
-			using (ManualLoadingForm loading_form = new ManualLoadingForm())
-				loading_form.ShowDialog();
+			new ManualLoadingForm().ShowDialog();
 		}
 
 		private void MainForm_Load(object sender, EventArgs e)

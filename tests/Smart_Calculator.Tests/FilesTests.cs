@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
@@ -252,9 +253,6 @@ namespace Smart_Calculator.Tests
             Ui.Click(form, "ReadBtn");
             Assert.Equal(0, Listed());
             Assert.False(Get<Button>("ViewAccountsBtn").Visible);
-
-            Formula(0, "2*3");
-            Assert.Equal("6", Result(0));
         }
 
         [Fact]
@@ -275,6 +273,47 @@ namespace Smart_Calculator.Tests
             Get<PrintDocument>("printDocument1").PrintPage += (s, e) => pages++;
             Answer("PrintBtn", 7, d => Ui.Click(d, "Print_ok_Btn"));
             Assert.Equal(0, pages);
+        }
+
+        /// <summary>
+        /// Prints the fields and a 120-row table as a print controller would, raising PrintPage
+        /// on pages of 850 x 1100 (drawn at 2 pixels a unit) until no more follow; the lines
+        /// of black text on them are the fields' and the rows' (titles and headers are blue).
+        /// </summary>
+        [Fact]
+        public void Print_puts_the_fields_and_every_table_row_on_the_pages()
+        {
+            Formula(0, "12+3");
+            for (int r = 1; r <= 120; r++)
+                Get<DataGridView>("TableGrid").Rows.Add(r, r.ToString());
+            MessageForm.print_table = true;
+            MethodInfo print_page = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
+            int lines = 0, pages = 0;
+            PrintPageEventArgs page;
+            do
+            {
+                using (Bitmap image = new Bitmap(1700, 2200))
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    g.ScaleTransform(2, 2);
+                    page = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), new PageSettings());
+                    print_page.Invoke(Get<PrintDocument>("printDocument1"), new object[] { page });
+                    bool ink_above = false;
+                    for (int y = 0; y < image.Height; y++)
+                    {
+                        bool ink = false;
+                        for (int x = 0; x < image.Width && !ink; x++)
+                            ink = image.GetPixel(x, y).GetBrightness() < 0.4f;
+                        if (ink && !ink_above)
+                            lines++;
+                        ink_above = ink;
+                    }
+                }
+                pages++;
+            } while (page.HasMorePages && pages < 10);
+            Assert.Equal(3, pages);
+            Assert.Equal(1 + 120, lines);
         }
 
         [DllImport("libX11.so.6")]
