@@ -1591,7 +1591,7 @@ namespace Ori_Manual_Loading_Pattern
             // 
             // printDocument1
             // 
-            printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
+            printDocument1.PrintPage += new PrintPageEventHandler(Print_Page_On_Bitmap);
             // 
             // ManualLoadingForm
             // 

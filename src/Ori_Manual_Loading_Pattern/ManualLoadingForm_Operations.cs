@@ -454,7 +454,7 @@ namespace Ori_Manual_Loading_Pattern
                 SheetIDBox.Text = "";
                 ReadPanel.Visible = false;
             }
-            Box_Back_Front_Moving(-mix_atof(MoveStepUpDown.Text));
+            Box_Back_Front_Moving(mix_atof(MoveStepUpDown.Text));
         }
 
         private void FrontShiftBtn_Click(object sender, EventArgs e)
@@ -464,7 +464,7 @@ namespace Ori_Manual_Loading_Pattern
                 SheetIDBox.Text = "";
                 ReadPanel.Visible = false;
             }
-            Box_Back_Front_Moving(mix_atof(MoveStepUpDown.Text));
+            Box_Back_Front_Moving(-mix_atof(MoveStepUpDown.Text));
         }
 
         /// <summary>

@@ -276,8 +276,7 @@ namespace Smart_Calculator.Tests
         }
 
         /// <summary>
-        /// Prints the fields and a 120-row table as a print controller would, raising PrintPage
-        /// on pages of 850 x 1100 (drawn at 2 pixels a unit) until no more follow; the lines
+        /// Prints the fields and a 120-row table on Letter pages until no more follow: the lines
         /// of black text on them are the fields' and the rows' (titles and headers are blue).
         /// </summary>
         [Fact]
@@ -287,31 +286,14 @@ namespace Smart_Calculator.Tests
             for (int r = 1; r <= 120; r++)
                 Get<DataGridView>("TableGrid").Rows.Add(r, r.ToString());
             MessageForm.print_table = true;
-            MethodInfo print_page = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
             int lines = 0, pages = 0;
-            PrintPageEventArgs page;
-            do
-            {
+            bool more = true;
+            for (; more && pages < 10; pages++)
                 using (Bitmap image = new Bitmap(1700, 2200))
-                using (Graphics g = Graphics.FromImage(image))
                 {
-                    g.Clear(Color.White);
-                    g.ScaleTransform(2, 2);
-                    page = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), new PageSettings());
-                    print_page.Invoke(Get<PrintDocument>("printDocument1"), new object[] { page });
-                    bool ink_above = false;
-                    for (int y = 0; y < image.Height; y++)
-                    {
-                        bool ink = false;
-                        for (int x = 0; x < image.Width && !ink; x++)
-                            ink = image.GetPixel(x, y).GetBrightness() < 0.4f;
-                        if (ink && !ink_above)
-                            lines++;
-                        ink_above = ink;
-                    }
+                    more = Ui.Print_Page(Get<PrintDocument>("printDocument1"), image, new Rectangle(100, 100, 650, 900));
+                    lines += Ui.Black_Lines(image, 0, image.Height);
                 }
-                pages++;
-            } while (page.HasMorePages && pages < 10);
             Assert.Equal(3, pages);
             Assert.Equal(1 + 120, lines);
         }

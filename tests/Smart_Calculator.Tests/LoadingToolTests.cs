@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -131,6 +132,30 @@ namespace Smart_Calculator.Tests
             });
         }
 
+        /// <summary>
+        /// A carton sheet printed on a Legal page: under the drawing, which spans the margins,
+        /// and above "page 1/1" at the bottom margin stand the grid's header line and the chosen
+        /// row's line.
+        /// </summary>
+        [Fact]
+        public void A_printed_carton_sheet_shows_the_chosen_row_under_the_drawing()
+        {
+            Open("Min_SurfaceBtn", tool =>
+            {
+                Carton_12(tool);
+                Ui.Click(tool, "DoCalBtn");
+                Rectangle margins = new Rectangle(100, 100, 650, 1250);
+                using (Bitmap image = new Bitmap(1700, 2800))
+                {
+                    Ui.Print_Page(Ui.Get<PrintDocument>(tool, "printDocument1"), image, margins);
+                    int drawing_bottom = image.Height - 1;
+                    while (image.GetPixel(2 * margins.Left + 2, drawing_bottom).ToArgb() == Color.White.ToArgb())
+                        drawing_bottom--;
+                    Assert.Equal(2, Ui.Black_Lines(image, drawing_bottom + 1, 2 * margins.Bottom));
+                }
+            });
+        }
+
         [Fact]
         public void A_sheet_is_saved_listed_read_back_and_deleted()
         {
@@ -174,14 +199,14 @@ namespace Smart_Calculator.Tests
                 Assert.Equal("10", step.Text);
                 Ui.Click(tool, "RightShiftBtn");
                 Assert.Equal(-90, ManualLoadingForm.box_cenx0[0]);
-                Ui.Click(tool, "BackShiftBtn");
+                Ui.Click(tool, "FrontShiftBtn");
                 Assert.Equal(-50, ManualLoadingForm.box_ceny0[0]);
                 step.SelectedIndex = 0;
                 Ui.Click(tool, "RightShiftBtn");
                 Assert.Equal(100, ManualLoadingForm.box_cenx0[0]);
                 Ui.Click(tool, "LeftShiftBtn");
                 Assert.Equal(-100, ManualLoadingForm.box_cenx0[0]);
-                Ui.Click(tool, "FrontShiftBtn");
+                Ui.Click(tool, "BackShiftBtn");
                 Assert.Equal(50, ManualLoadingForm.box_ceny0[0]);
             });
         }

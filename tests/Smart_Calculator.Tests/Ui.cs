@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -73,6 +75,42 @@ namespace Smart_Calculator.Tests
             if (failure != null)
                 throw new Exception("while the dialog was open", failure);
             Assert.True(answered, typeof(T).Name + " was not shown");
+        }
+
+        /// <summary>
+        /// Raises the document's PrintPage as a print controller would, on a white image of the
+        /// page at 2 pixels a unit (1/100 inch); true while more pages follow.
+        /// </summary>
+        public static bool Print_Page(PrintDocument document, Bitmap image, Rectangle margins)
+        {
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.Clear(Color.White);
+                g.ScaleTransform(2, 2);
+                PrintPageEventArgs page = new PrintPageEventArgs(g, margins, new Rectangle(0, 0, image.Width / 2, image.Height / 2), new PageSettings());
+                typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(document, new object[] { page });
+                return page.HasMorePages;
+            }
+        }
+
+        /// <summary>
+        /// Lines of black text in the image's pixel rows y0 to y1: runs of rows that hold a
+        /// pixel darker than blue.
+        /// </summary>
+        public static int Black_Lines(Bitmap image, int y0, int y1)
+        {
+            int lines = 0;
+            bool ink_above = false;
+            for (int y = y0; y < y1; y++)
+            {
+                bool ink = false;
+                for (int x = 0; x < image.Width && !ink; x++)
+                    ink = image.GetPixel(x, y).GetBrightness() < 0.4f;
+                if (ink && !ink_above)
+                    lines++;
+                ink_above = ink;
+            }
+            return lines;
         }
 
         public static MainForm Open_MainForm()
