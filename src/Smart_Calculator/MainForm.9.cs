@@ -12,7 +12,7 @@ namespace Smart_Calculator
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(1180, 802);
+			this.ClientSize = new System.Drawing.Size(1360, 802);
 			this.Controls.Add(this.MtxPanel);
 			this.Controls.Add(this.InputSeriesPanel);
 			this.Controls.Add(this.InputDatetimePanel);

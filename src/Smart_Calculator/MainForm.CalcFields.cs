@@ -129,6 +129,7 @@ namespace Smart_Calculator
 				Label formula_label = (Label)Field_Panel(i).Controls[(char)('A' + i) + "0Label"];
 				formula_label.Text = field_formula[i];
 				formula_label.Visible = !string.IsNullOrEmpty(field_formula[i]);
+				Result_Label(i).Parent.BringToFront();
 				try
 				{
 					Result_Label(i).Text = Field_Value(i, new bool[16]).ToString("G12");

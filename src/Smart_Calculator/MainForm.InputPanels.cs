@@ -102,7 +102,7 @@ namespace Smart_Calculator
 			int n = MtxGrid.RowCount;
 			for (int i = 0; i < n; i++)
 				for (int j = 0; j < n; j++)
-					MtxGrid.Rows[i].Cells[j + 1].Value = (j - i + n) % n + 1;
+					MtxGrid.Rows[i].Cells[j + 1].Value = ((j - i + n) % n + 1).ToString();
 		}
 
 		private void MtxOkBtn_Click(object sender, EventArgs e)
@@ -146,7 +146,8 @@ namespace Smart_Calculator
 
 		private void TimeBtn_Click(object sender, EventArgs e)
 		{
-			BegDatePicker.Value = BegTimePicker.Value = EndDatePicker.Value = EndTimePicker.Value = DateTime.Now;
+			DateTime now = DateTime.Now;
+			BegDatePicker.Value = BegTimePicker.Value = EndDatePicker.Value = EndTimePicker.Value = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond));
 			if (TimeShiftUnitCombo.SelectedIndex < 0)
 				TimeShiftUnitCombo.SelectedIndex = 3;
 			InputDatetimePanel.BringToFront();

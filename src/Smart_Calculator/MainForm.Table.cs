@@ -202,6 +202,7 @@ namespace Smart_Calculator
 					}
 				}
 			TableGrid.Columns[cur_column].DefaultCellStyle.Format = format;
+			TableGrid.InvalidateColumn(cur_column);
 		}
 
 		private void ColumnFormatCombo_SelectedIndexChanged(object sender, EventArgs e)

@@ -299,7 +299,7 @@ namespace Smart_Calculator
         // 
         // Nlabel 
         // 
-        this.Nlabel.AutoSize = true;
+        this.Nlabel.AutoSize = false;
         this.Nlabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Nlabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Nlabel.Location = new System.Drawing.Point(216, 5);
@@ -312,7 +312,7 @@ namespace Smart_Calculator
         // 
         // Mlabel 
         // 
-        this.Mlabel.AutoSize = true;
+        this.Mlabel.AutoSize = false;
         this.Mlabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Mlabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Mlabel.Location = new System.Drawing.Point(200, 5);
@@ -325,7 +325,7 @@ namespace Smart_Calculator
         // 
         // Llabel 
         // 
-        this.Llabel.AutoSize = true;
+        this.Llabel.AutoSize = false;
         this.Llabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Llabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Llabel.Location = new System.Drawing.Point(185, 5);
@@ -338,7 +338,7 @@ namespace Smart_Calculator
         // 
         // Klabel 
         // 
-        this.Klabel.AutoSize = true;
+        this.Klabel.AutoSize = false;
         this.Klabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Klabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Klabel.Location = new System.Drawing.Point(168, 5);
@@ -351,7 +351,7 @@ namespace Smart_Calculator
         // 
         // Jlabel 
         // 
-        this.Jlabel.AutoSize = true;
+        this.Jlabel.AutoSize = false;
         this.Jlabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Jlabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Jlabel.Location = new System.Drawing.Point(152, 5);
@@ -364,7 +364,7 @@ namespace Smart_Calculator
         // 
         // Ilabel 
         // 
-        this.Ilabel.AutoSize = true;
+        this.Ilabel.AutoSize = false;
         this.Ilabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Ilabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Ilabel.Location = new System.Drawing.Point(137, 5);
@@ -377,7 +377,7 @@ namespace Smart_Calculator
         // 
         // Hlabel 
         // 
-        this.Hlabel.AutoSize = true;
+        this.Hlabel.AutoSize = false;
         this.Hlabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Hlabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Hlabel.Location = new System.Drawing.Point(118, 5);
@@ -390,7 +390,7 @@ namespace Smart_Calculator
         // 
         // Glabel 
         // 
-        this.Glabel.AutoSize = true;
+        this.Glabel.AutoSize = false;
         this.Glabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Glabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Glabel.Location = new System.Drawing.Point(101, 5);
@@ -403,7 +403,7 @@ namespace Smart_Calculator
         // 
         // Flabel 
         // 
-        this.Flabel.AutoSize = true;
+        this.Flabel.AutoSize = false;
         this.Flabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Flabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Flabel.Location = new System.Drawing.Point(86, 5);
@@ -416,7 +416,7 @@ namespace Smart_Calculator
         // 
         // Elabel 
         // 
-        this.Elabel.AutoSize = true;
+        this.Elabel.AutoSize = false;
         this.Elabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Elabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Elabel.Location = new System.Drawing.Point(68, 5);
@@ -429,7 +429,7 @@ namespace Smart_Calculator
         // 
         // Dlabel 
         // 
-        this.Dlabel.AutoSize = true;
+        this.Dlabel.AutoSize = false;
         this.Dlabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Dlabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Dlabel.Location = new System.Drawing.Point(53, 5);
@@ -442,7 +442,7 @@ namespace Smart_Calculator
         // 
         // Clabel 
         // 
-        this.Clabel.AutoSize = true;
+        this.Clabel.AutoSize = false;
         this.Clabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Clabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Clabel.Location = new System.Drawing.Point(37, 5);
@@ -455,7 +455,7 @@ namespace Smart_Calculator
         // 
         // Blabel 
         // 
-        this.Blabel.AutoSize = true;
+        this.Blabel.AutoSize = false;
         this.Blabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Blabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Blabel.Location = new System.Drawing.Point(20, 5);
@@ -468,7 +468,7 @@ namespace Smart_Calculator
         // 
         // Alabel 
         // 
-        this.Alabel.AutoSize = true;
+        this.Alabel.AutoSize = false;
         this.Alabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Alabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.Alabel.Location = new System.Drawing.Point(4, 5);
@@ -1097,7 +1097,7 @@ this.dataGridViewTextBoxColumn8});
         this.dataGridViewTextBoxColumn5.HeaderText = "文件 ID";
         this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
         this.dataGridViewTextBoxColumn5.ReadOnly = true;
-        this.dataGridViewTextBoxColumn5.Width = 120;
+        this.dataGridViewTextBoxColumn5.Width = 150;
         // 
         // dataGridViewTextBoxColumn6 
         // 

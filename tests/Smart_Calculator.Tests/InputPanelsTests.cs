@@ -34,6 +34,16 @@ namespace Smart_Calculator.Tests
             Ui.Click(form, "MtxOkBtn");
         }
 
+        /// <summary>Types text into the determinant's first cell as a user edits it.</summary>
+        private void Type_First_Cell(string text)
+        {
+            DataGridView grid = Ui.Get<DataGridView>(form, "MtxGrid");
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         [Fact]
         public void Determinant_goes_into_the_formula()
         {
@@ -47,6 +57,17 @@ namespace Smart_Calculator.Tests
             Ui.Click(form, "MTXTestBtn");
             Ui.Click(form, "MtxOkBtn");
             Assert.Equal("18", Editor.Text);
+
+            Editor.Text = "";
+            Ui.Click(form, "MTXBtn");
+            Type_First_Cell("1.5");
+            Ui.Click(form, "MtxOkBtn");
+            Assert.Equal("15.5", Editor.Text);
+            Ui.Click(form, "MTXBtn");
+            Type_First_Cell("x");
+            Ui.Click(form, "MtxOkBtn");
+            Assert.True(Ui.Get<Label>(form, "MtxLabel1").Visible);
+            Assert.Equal("15.5", Editor.Text);
         }
 
         [Fact]
@@ -88,7 +109,9 @@ namespace Smart_Calculator.Tests
             Ui.Click(form, "TimeBtn");
             Ui.Click(form, "TimeIntervalCheck");
             Ui.Get<DateTimePicker>(form, "BegDatePicker").Value = new DateTime(2026, 1, 1);
-            Ui.Get<DateTimePicker>(form, "BegTimePicker").Value = new DateTime(2026, 1, 1, 0, 0, 0);
+            // 00:00:00 set in the time picker's fields, which leave what the picker doesn't show
+            DateTimePicker time = Ui.Get<DateTimePicker>(form, "BegTimePicker");
+            time.Value = time.Value.AddSeconds(-Math.Floor(time.Value.TimeOfDay.TotalSeconds));
             Ui.Click(form, "DatetimeOkBtn");
             Assert.Equal("46023", Editor.Text);
 

@@ -174,8 +174,12 @@ namespace Smart_Calculator.Tests
             Assert.True(Get<ComboBox>("Col_Num_DigitsCombo").Visible);
             Get<ComboBox>("Col_Num_DigitsCombo").SelectedIndex = 1;
             Assert.Equal("10.00", Column(3)[0]);
+            Application.DoEvents();
+            string painted = null;
+            Grid.CellPainting += (s, e) => painted = e.RowIndex == 0 && e.ColumnIndex == 3 ? Convert.ToString(e.FormattedValue) : painted;
             Get<ComboBox>("ColumnFormatCombo").SelectedIndex = 0;
-            Assert.Equal("10", Column(3)[0]);
+            Application.DoEvents();
+            Assert.Equal("10", painted);
 
             Grid.Rows[1].Cells[4].Value = "7";
             Header(4);
