@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
@@ -17,6 +19,28 @@ namespace Ori_Manual_Loading_Pattern
         /// were first kept): the user's home folder unless set otherwise.
         /// </summary>
         public static string storage_root = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+
+        /// <summary>
+        /// Mono's printing puts text drawn on the page at 100/72 of its place and size (images
+        /// it places right), so draw_page draws the page on a bitmap, 2 pixels per 1/100 inch, in
+        /// the page's own units, and the bitmap is drawn on the page. draw_page returns true while
+        /// more pages follow.
+        /// </summary>
+        public static void Print_On_Bitmap(PrintPageEventArgs e, Func<Graphics, bool> draw_page)
+        {
+            Rectangle page = e.PageBounds;
+            using (Bitmap bitmap = new Bitmap(page.Width * 2, page.Height * 2))
+            {
+                bitmap.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    g.ScaleTransform(2, 2);
+                    e.HasMorePages = draw_page(g);
+                }
+                e.Graphics.DrawImage(bitmap, page.Left, page.Top, page.Width, page.Height);
+            }
+        }
 
         /// <summary>
         /// Parses user text as a number, allowing one trailing e, ° or π as a factor. For example

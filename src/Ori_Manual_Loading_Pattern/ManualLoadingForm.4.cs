@@ -643,26 +643,16 @@ namespace Ori_Manual_Loading_Pattern
         }
 
         /// <summary>
-        /// Mono's printing puts text drawn on the page at 100/72 of its place and size (images
-        /// it places right), so printDocument1_PrintPage draws the page on a bitmap, 2 pixels per
-        /// 1/100 inch, and the bitmap is drawn on the page.
+        /// Hands printDocument1_PrintPage the Graphics of a bitmap of the page (Glob.Print_On_Bitmap).
         /// </summary>
         private void Print_Page_On_Bitmap(object sender, PrintPageEventArgs e)
         {
-            Rectangle page = e.PageBounds;
-            using (Bitmap bitmap = new Bitmap(page.Width * 2, page.Height * 2))
+            Glob.Print_On_Bitmap(e, g =>
             {
-                bitmap.SetResolution(100, 100);
-                using (Graphics g = Graphics.FromImage(bitmap))
-                {
-                    g.Clear(Color.White);
-                    g.ScaleTransform(2, 2);
-                    PrintPageEventArgs bitmap_page = new PrintPageEventArgs(g, e.MarginBounds, page, e.PageSettings);
-                    printDocument1_PrintPage(sender, bitmap_page);
-                    e.HasMorePages = bitmap_page.HasMorePages;
-                }
-                e.Graphics.DrawImage(bitmap, page.Left, page.Top, page.Width, page.Height);
-            }
+                PrintPageEventArgs bitmap_page = new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings);
+                printDocument1_PrintPage(sender, bitmap_page);
+                return bitmap_page.HasMorePages;
+            });
         }
 
         /// <summary>

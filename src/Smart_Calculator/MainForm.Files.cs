@@ -392,18 +392,7 @@ namespace Smart_Calculator
 		/// </summary>
 		private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
-			// Mono's printing puts text drawn on the page at 100/72 of its place and size (images
-			// it places right), so the page is drawn on a bitmap, 2 pixels per 1/100 inch.
-			Rectangle m = e.MarginBounds;
-			Bitmap page = new Bitmap(m.Width * 2, m.Height * 2);
-			page.SetResolution(100, 100);
-			using (Graphics g = Graphics.FromImage(page))
-			{
-				g.Clear(Color.White);
-				g.ScaleTransform(2, 2);
-				e.HasMorePages = Print_Page(g, new Rectangle(0, 0, m.Width, m.Height));
-			}
-			e.Graphics.DrawImage(page, m.Left, m.Top, m.Width, m.Height);
+			Glob.Print_On_Bitmap(e, g => Print_Page(g, e.MarginBounds));
 		}
 
 		/// <summary>
