@@ -29,7 +29,7 @@ namespace Ori_Manual_Loading_Pattern
                 }
                 else
                 {
-                    if (rot_pnt == 6 || rot_pnt == 7)
+                    if (rot_pnt == 4 || rot_pnt == 5)
                         return Math.PI * 2.0 - d_x_alpha;
                     else
                         return Math.PI + d_x_alpha;
@@ -77,7 +77,7 @@ namespace Ori_Manual_Loading_Pattern
                 }
                 else
                 {
-                    if (rot_pnt == 2 || rot_pnt == 6)
+                    if (rot_pnt == 3 || rot_pnt == 7)
                         return Math.PI * 2.0 - d_y_beta;
                     else
                         return Math.PI + d_y_beta;
@@ -316,7 +316,7 @@ namespace Ori_Manual_Loading_Pattern
         /// <summary>
         /// Adds up the angles that each polygon edge spans as seen from the point. Inside, they sum
         /// to 2π. Outside, they sum to less. Rounding can make an inside point's sum fall just
-        /// under 2π.
+        /// under 2π, so a sum within 1e-7 of 2π counts as inside.
         /// </summary>
         public static bool Point_Position_In_Plygon(int poly_pnts, int[] polx, int[] poly, int pntx, int pnty)
         {
@@ -350,7 +350,7 @@ namespace Ori_Manual_Loading_Pattern
             }
 
             // A NaN sum fails this test, so the method returns true.
-            if (beta < Math.PI * 2.0)
+            if (beta < Math.PI * 2.0 - 1e-7)
                 return false;
             else
                 return true;

@@ -312,10 +312,8 @@ namespace Ori_Manual_Loading_Pattern
                 double dist;
                 for( int idx = 0; idx < tot_num_boxes; idx++ ) {
                     if( idx != curidx && cur_cenz == box_cenz0[idx] ) { // both in same cylinder plane
-                        if( (cur_pos + halfb > box_ceny0[idx] + box_y0[box_orient[idx], 0] &&
-                            cur_pos + halfb <= box_ceny0[idx] + box_y0[box_orient[idx], 4]) ||
-                            (cur_pos - halfb >= box_ceny0[idx] + box_y0[box_orient[idx], 0] &&
-                            cur_pos - halfb < box_ceny0[idx] + box_y0[box_orient[idx], 4]) ) { // in a line
+                        if( cur_pos + halfb > box_ceny0[idx] + box_y0[box_orient[idx], 0] &&
+                            cur_pos - halfb < box_ceny0[idx] + box_y0[box_orient[idx], 4] ) { // in a line
                             if( cur_maxx <= (box_cenx0[idx] + box_x0[box_orient[idx], 0]) ) { // x_min of box_idx
                                 dist = box_cenx0[idx] + box_x0[box_orient[idx], 0] - cur_maxx;
                                 if( dist == 0.0 ) {
@@ -360,10 +358,8 @@ namespace Ori_Manual_Loading_Pattern
                 double dist;
                 for( int idx = 0; idx < tot_num_boxes; idx++ ) {
                     if( idx != curidx && cur_cenz == box_cenz0[idx] ) { // both in same cylinder plane
-                        if( (cur_pos + halfb > box_ceny0[idx] + box_y0[box_orient[idx], 0] &&
-                            cur_pos + halfb <= box_ceny0[idx] + box_y0[box_orient[idx], 4]) ||
-                            (cur_pos - halfb >= box_ceny0[idx] + box_y0[box_orient[idx], 0] &&
-                            cur_pos - halfb < box_ceny0[idx] + box_y0[box_orient[idx], 4]) ) { // in a line
+                        if( cur_pos + halfb > box_ceny0[idx] + box_y0[box_orient[idx], 0] &&
+                            cur_pos - halfb < box_ceny0[idx] + box_y0[box_orient[idx], 4] ) { // in a line
                             if( cur_minx >= (box_cenx0[idx] + box_x0[box_orient[idx], 1]) ) { // x_max of box_idx
                                 dist = cur_minx - (box_cenx0[idx] + box_x0[box_orient[idx], 1]);
                                 if( dist == 0.0 ) {
@@ -471,10 +467,8 @@ namespace Ori_Manual_Loading_Pattern
                 double dist;
                 for( int idx = 0; idx < tot_num_boxes; idx++ ) {
                     if( idx != curidx && cur_cenz == box_cenz0[idx] ) { // both in same cylinder plane
-                        if( (cur_posx + halfa > box_cenx0[idx] + box_x0[box_orient[idx], 0] &&
-                            cur_posx + halfa <= box_cenx0[idx] + box_x0[box_orient[idx], 1]) ||
-                            (cur_posx - halfa >= box_cenx0[idx] + box_x0[box_orient[idx], 0] &&
-                            cur_posx - halfa < box_cenx0[idx] + box_x0[box_orient[idx], 1]) ) { // in a line
+                        if( cur_posx + halfa > box_cenx0[idx] + box_x0[box_orient[idx], 0] &&
+                            cur_posx - halfa < box_cenx0[idx] + box_x0[box_orient[idx], 1] ) { // in a line
                             if( cur_maxy <= (box_ceny0[idx] + box_y0[box_orient[idx], 0]) ) { // y_min of box_idx
                                 dist = box_ceny0[idx] + box_y0[box_orient[idx], 0] - cur_maxy;
                                 if( dist == 0.0 ) {
@@ -519,10 +513,8 @@ namespace Ori_Manual_Loading_Pattern
                 double dist;
                 for( int idx = 0; idx < tot_num_boxes; idx++ ) {
                     if( idx != curidx && cur_cenz == box_cenz0[idx] ) { // both in same cylinder plane
-                        if( (cur_posx + halfa > box_cenx0[idx] + box_x0[box_orient[idx], 0] &&
-                            cur_posx + halfa <= box_cenx0[idx] + box_x0[box_orient[idx], 1]) ||
-                            (cur_posx - halfa >= box_cenx0[idx] + box_x0[box_orient[idx], 0] &&
-                            cur_posx - halfa < box_cenx0[idx] + box_x0[box_orient[idx], 1]) ) { // in a line
+                        if( cur_posx + halfa > box_cenx0[idx] + box_x0[box_orient[idx], 0] &&
+                            cur_posx - halfa < box_cenx0[idx] + box_x0[box_orient[idx], 1] ) { // in a line
                             if( cur_miny >= (box_ceny0[idx] + box_y0[box_orient[idx], 4]) ) { // y_max of box_idx
                                 dist = cur_miny - (box_ceny0[idx] + box_y0[box_orient[idx], 4]);
                                 if( dist == 0.0 ) {

@@ -302,6 +302,7 @@ namespace Ori_Manual_Loading_Pattern
                         DBlistGrid.Rows[ii1].Cells[jj1].Value = DBlistGrid.Rows[ii1 + 1].Cells[jj1].Value;
                     if (DBlistGrid.Rows[ii1 + 1].Cells[0].Value == null) break;
                 }
+                inner_operation = false;
                 return;
             }
 

@@ -506,7 +506,7 @@ namespace Ori_Manual_Loading_Pattern
             FrontTbox.Text = sbox; FrontTbox.SelectionStart = FrontTbox.Text.Length;
          }
       }
-      if(!form_isloading || !sheet_loading){
+      if(!form_isloading && !sheet_loading){
          if(Is_max_loding){
             SheetIDBox.Text = "";
             ReadPanel.Visible = false;

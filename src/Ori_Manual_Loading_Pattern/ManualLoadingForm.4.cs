@@ -639,6 +639,7 @@ namespace Ori_Manual_Loading_Pattern
                 printDocument1.DefaultPageSettings.Landscape = false;
                 printDocument1.Print();
             }
+            printDialog.Dispose();
 
         }
 
@@ -683,7 +684,7 @@ namespace Ori_Manual_Loading_Pattern
 
             if (string.IsNullOrEmpty(OperatorBox.Text) == false)
             {
-                FileName_SheetID_textSize = e.Graphics.MeasureString("Operator: " + OperatorBox.Text, FileName_SheetID_vfont);
+                FileName_SheetID_textSize = e.Graphics.MeasureString(OperatorLabel.Text + ": " + OperatorBox.Text, FileName_SheetID_vfont);
                 FileName_SheetID_textXPos = leftMargin + ((e.MarginBounds.Right - e.MarginBounds.Left - FileName_SheetID_textSize.Width) / 2);
                 e.Graphics.DrawString(OperatorLabel.Text + ": " + OperatorBox.Text, FileName_SheetID_vfont, Brushes.Blue, new PointF(FileName_SheetID_textXPos, line_space));
                 line_space += FileName_SheetID_label_height;
@@ -692,7 +693,7 @@ namespace Ori_Manual_Loading_Pattern
             if (string.IsNullOrEmpty(NoteBox.Text) == false)
             {
 
-                FileName_SheetID_textSize = e.Graphics.MeasureString("Note: " + NoteBox.Text, FileName_SheetID_vfont);
+                FileName_SheetID_textSize = e.Graphics.MeasureString(NoteLabel.Text + ": " + NoteBox.Text, FileName_SheetID_vfont);
                 FileName_SheetID_textXPos = leftMargin + ((e.MarginBounds.Right - e.MarginBounds.Left - FileName_SheetID_textSize.Width) / 2);
                 e.Graphics.DrawString(NoteLabel.Text + ": " + NoteBox.Text, FileName_SheetID_vfont, Brushes.Blue, new PointF(FileName_SheetID_textXPos, line_space));
                 line_space += FileName_SheetID_label_height;
@@ -712,6 +713,8 @@ namespace Ori_Manual_Loading_Pattern
             // The container issue panel is printed only when the sheet is not in max-loading mode.
             if (Is_max_loding == false) 
             {
+                bmp.Dispose();
+                bmp = new Bitmap(ContainerIssuePanel.Width, ContainerIssuePanel.Height);
                 ContainerIssuePanel.DrawToBitmap(bmp, new Rectangle(0, 0, ContainerIssuePanel.Width, ContainerIssuePanel.Height));
                 FileName_SheetID_textXPos = (e.MarginBounds.Right + e.MarginBounds.Left - ContainerIssuePanel.Width) / 2;
                 e.Graphics.DrawImage(bmp, FileName_SheetID_textXPos, line_space);
@@ -720,6 +723,7 @@ namespace Ori_Manual_Loading_Pattern
 
             // chart:
             Font font2 = new Font("Microsoft Sans Serif", 8, FontStyle.Regular);
+            bmp.Dispose();
             bmp = new Bitmap(PaintBox.Width, PaintBox.Height);
             PaintBox.DrawToBitmap(bmp, new Rectangle(0, 0, PaintBox.Width, PaintBox.Height));
             Image img = bmp;
@@ -835,6 +839,9 @@ namespace Ori_Manual_Loading_Pattern
             // The footer is placed at half the margin width, not at the page centre, and sits on
             // the bottom margin line.
             e.Graphics.DrawString("page 1/1", font2, Brushes.Black, new PointF((e.MarginBounds.Right - e.MarginBounds.Left) / 2, e.MarginBounds.Bottom));
+            bmp.Dispose();
+            font2.Dispose();
+            FileName_SheetID_vfont.Dispose();
 
             // Everything fits on one page, so printing always stops after this page.
             e.HasMorePages = false;

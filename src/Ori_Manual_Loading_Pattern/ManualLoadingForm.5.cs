@@ -116,6 +116,7 @@ namespace Ori_Manual_Loading_Pattern
             else
                 g.FillPolygon(mybrush3, p0);
             mypen.Dispose();
+            mybrush.Dispose(); mybrush2.Dispose(); mybrush3.Dispose(); graybrush.Dispose();
             W_Label.BackColor = System.Drawing.Color.Transparent;
             if (clear_mode) { W_Label.Visible = false; D_Label.Visible = false; H_Label.Visible = false; }
             else

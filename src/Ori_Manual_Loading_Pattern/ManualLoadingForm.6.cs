@@ -198,8 +198,9 @@ namespace Ori_Manual_Loading_Pattern
                     // Lets the blanked boxes repaint before the long cylinder calculation starts.
                     Application.DoEvents();
 
-                    // The cylinder volume here is π·W²·H, with W taken from the width box.
-                    double chg_box_vol = 3.141592653589793 * Glob.mix_atof(BoxWBox.Text) * Glob.mix_atof(BoxWBox.Text) * Glob.mix_atof(BoxHBox.Text);
+                    // The cylinder volume here is π·(W/2)²·H, with the diameter W taken from the
+                    // width box.
+                    double chg_box_vol = 0.25 * 3.141592653589793 * Glob.mix_atof(BoxWBox.Text) * Glob.mix_atof(BoxWBox.Text) * Glob.mix_atof(BoxHBox.Text);
 
                     int max_count = 10000;
                     if (chg_box_vol * max_count < cont_vol)
@@ -285,7 +286,7 @@ namespace Ori_Manual_Loading_Pattern
                 // 5000.
                 if (char_count > 3)
                 {
-                    int curr_reqnum = Convert.ToInt32(ReqNumUnitBox.Text);
+                    double curr_reqnum = Convert.ToDouble(ReqNumUnitBox.Text);
                     if (ChargeTypeCombo.SelectedIndex == 1 && curr_reqnum > 2000)
                     {   // 貨品は円筒の場合
                         if (language == 1)
@@ -899,9 +900,8 @@ namespace Ori_Manual_Loading_Pattern
                     else
                         conwid = (num_mainRows + num_subRows) * box_W - 2 * num_subRows * (box_W - (0.5 * box_W * Math.Sqrt(3.0))) + form_iwid;
                 }
-                // hh already contains the height allowance, so the allowance is counted a second
-                // time in conheig.
-                conheig = hh + form_iheig;
+                // hh already contains the height allowance.
+                conheig = hh;
 
                 // 表面積として面積値を　平方メートルに
                 find_minvalue /= 1000000;

@@ -135,10 +135,9 @@ public partial class ManualLoadingForm : Form
 				{
 				int iunst;
 
-				// Convert.ToInt32 throws if the text holds a decimal part, even though
-				// Is_Pure_Float_AnsiString accepts it. A count of zero or less leaves the box
-				// unchanged.
-				iunst = System.Convert.ToInt32(ReqNumUnitBox.Text);
+				// A decimal part, which Is_Pure_Float_AnsiString accepts, is dropped. A count of
+				// zero or less leaves the box unchanged.
+				iunst = (int)Glob.mix_atof(ReqNumUnitBox.Text);
 				if (iunst > 0)
 					{
 					// Outer surface area 2(HW + WD + HD), using the outer sizes. The 1e-6 factor
@@ -988,14 +987,13 @@ public partial class ManualLoadingForm : Form
 		MLP.Point_Coordinate_Rotation(Xalpha, Ybeta, Zfi, calc_cylinders, cyn_cenx_r_fl, cyn_ceny_r_fl, cyn_cenz_r_fl);
 		MLP.Point_Coordinate_Rotation(rot_Xalpha, rot_Ybeta, rot_Zfi, calc_cylinders, cyn_cenx_r_fl, cyn_ceny_r_fl, cyn_cenz_r_fl);
 
-		// The mean is taken over num_cyn, the full count before any limit, and includes entries
-		// beyond calc_cylinders.
+		// The mean is taken over the calc_cylinders centres placed and rotated above.
 		double center_for_cylinders = cyn_ceny_r_fl[0];
-		for (i = 1; i < num_cyn; i++)
+		for (i = 1; i < calc_cylinders; i++)
 			{
 			center_for_cylinders = center_for_cylinders + cyn_ceny_r_fl[i];
 			}
-		center_for_cylinders = center_for_cylinders / num_cyn;
+		center_for_cylinders = center_for_cylinders / calc_cylinders;
 		if (with_drawing == false)
 			{
 			return center_for_cylinders;

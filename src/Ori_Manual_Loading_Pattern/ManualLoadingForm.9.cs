@@ -504,7 +504,7 @@ namespace Ori_Manual_Loading_Pattern
 			}
 			// Height-Directional Division
 			for (int type = 0; type < 1; type++) {
-				for (w = form_cyn_D; w < form_net_cH; ) {
+				for (w = 0; w < form_net_cH; ) {
 					if (w == 0) n0 = 0;
 					else n0 = Simple_No_AlignOrient_Limit_Three_Dimension_Box_MaxFillCal(form_net_cW, form_net_cD, w);
 					n1 = Simple_No_AlignOrient_Limit_Three_Dimension_Box_MaxFillCal(form_net_cW, form_net_cD, (form_net_cH - w));
@@ -860,10 +860,10 @@ namespace Ori_Manual_Loading_Pattern
 			if (minside > box_side1) minside = box_side1;
 			int tot_mrows = (int)((maxside + 0.001) / minside); // lower bound
 			if (tot_mrows <= 0) {
-				form_circle_Mrows = 0;
-				form_circle_Srows = 0;
-				form_circles_per_Mrow = 0;
-				form_circles_per_Srow = 0;
+				form_box_2D_Mrows = 0;
+				form_box_2D_Srows = 0;
+				form_boxes_per_2D_Mrow = 0;
+				form_boxes_per_2D_Srow = 0;
 				return 0;
 			}
 			form_box_2D_Mrows = 0;

@@ -1026,7 +1026,7 @@ namespace Smart_Calculator
             // LanguageCombo
             // 
             this.LanguageCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.LanguageCombo.Enabled = false;
+            this.LanguageCombo.Enabled = true;
             this.LanguageCombo.FormattingEnabled = true;
             this.LanguageCombo.Items.AddRange(new object[] {
             "English",

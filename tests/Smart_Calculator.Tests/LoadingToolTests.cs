@@ -113,6 +113,14 @@ namespace Smart_Calculator.Tests
                 Ui.Click(tool, "DoCalBtn");
                 Assert.Equal("196", Box(tool, "ReqNumUnitBox").Text);
                 Assert.Equal("82.47", Box(tool, "CartonTBox").Text);
+
+                // Boxes after cylinders: the split search's height cuts do not start at the
+                // diameter left from the cylinders.
+                Ui.Get<ComboBox>(tool, "ChargeTypeCombo").SelectedIndex = 0;
+                Ui.Get<ComboBox>(tool, "CylinderOrientCombo").SelectedIndex = 3;
+                Fill(tool, "BoxWBox", "400", "BoxDBox", "250", "BoxHBox", "300");
+                Ui.Click(tool, "DoCalBtn");
+                Assert.Equal("18", Box(tool, "ReqNumUnitBox").Text);
             });
         }
 
@@ -129,6 +137,16 @@ namespace Smart_Calculator.Tests
                 Assert.Equal("1.11142 (Minimum)", grid.Rows[2].Cells[2].Value);
                 Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[2].Value?.ToString().EndsWith("(Minimum)") == true);
                 Assert.Equal(new[] { "600.0", "400.0", "300.0" }, new[] { "ContWidEdit", "ContDepEdit", "ContHeigEdit" }.Select(n => Box(tool, n).Text));
+
+                // A staggered cylinder row with a top allowance: the material per unit is the
+                // listed surface split over the units.
+                Ui.Get<ComboBox>(tool, "ChargeTypeCombo").SelectedIndex = 1;
+                Ui.Get<ComboBox>(tool, "CylinderOrientCombo").SelectedIndex = 0;
+                Fill(tool, "BoxWBox", "100", "BoxHBox", "100", "ReqNumUnitBox", "3", "CartonTBox", "", "TopTbox", "10");
+                Ui.Click(tool, "DoCalBtn");
+                Assert.Equal("1x2+1x1 = 3", grid.Rows[1].Cells[1].Value);
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                Assert.Equal(Glob.mix_atof(grid.Rows[1].Cells[2].Value.ToString()) / 3, Glob.mix_atof(Box(tool, "MaterialSpedingBox").Text), 5);
             });
         }
 
