@@ -226,6 +226,16 @@ namespace Smart_Calculator.Tests
                 Assert.Equal(-100, ManualLoadingForm.box_cenx0[0]);
                 Ui.Click(tool, "BackShiftBtn");
                 Assert.Equal(50, ManualLoadingForm.box_ceny0[0]);
+
+                // Non limit: the last box, 500 wide, moved Front past box 0, 120 wide, stops at it.
+                Ui.Get<ComboBox>(tool, "CylinderOrientCombo").SelectedIndex = 3;
+                Fill(tool, "BoxWBox", "200", "BoxDBox", "500", "BoxHBox", "120", "ContWidEdit", "850", "ContDepEdit", "850", "ContHeigEdit", "400",
+                    "ChargeWeightBox", "1", "Contain_WLimitBox", "6");
+                Ui.Click(tool, "DoCalBtn");
+                step.SelectedIndex = 0;
+                foreach (string button in new[] { "BackShiftBtn", "LeftShiftBtn", "FrontShiftBtn" })
+                    Ui.Click(tool, button);
+                Assert.Equal(new[] { -175.0, 135.0 }, new[] { ManualLoadingForm.box_cenx0[2], ManualLoadingForm.box_ceny0[2] });
             });
         }
 
