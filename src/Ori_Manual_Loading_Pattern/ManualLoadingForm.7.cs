@@ -533,7 +533,6 @@ public partial class ManualLoadingForm : Form
 		double[] cyn_ceny_r_fl = new double[calc_cylinders];
 		double[] cyn_cenz_r_fl = new double[calc_cylinders];
 		bool more_cyns = false;
-		int num_cyn = calc_cylinders;
 
 		// Limit the number of the cylinders to be drawn
 		if(limit_cyns < calc_cylinders)
