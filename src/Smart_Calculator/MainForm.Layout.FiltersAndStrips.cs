@@ -6,7 +6,7 @@ namespace Smart_Calculator
 		/// The file-list filters, the top strip (InfoBtn and the special calculations) and the
 		/// bottom strip with the file buttons.
 		/// </summary>
-		private void InitializeComponentPart8()
+		private void InitializeFiltersAndStrips()
 		{
 			this.S_FileLabel.Name = "S_FileLabel";
 			this.S_FileLabel.Size = new System.Drawing.Size(43, 13);

@@ -5,7 +5,7 @@ namespace Smart_Calculator
 		/// <summary>
 		/// The form itself, then layout resumes on every container suspended in InitializeComponent.
 		/// </summary>
-		private void InitializeComponentPart9()
+		private void InitializeForm()
 		{
 			// 
 			// MainForm

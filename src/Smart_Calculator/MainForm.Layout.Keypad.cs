@@ -10,7 +10,7 @@ namespace Smart_Calculator
         /// <summary>
         /// Digit, operator and bracket keys share MultiBtn_Click; function keys share LogBtn_Click.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeKeypad()
         {
             DataGridViewCellStyle dataGridViewCellStyle10 = new DataGridViewCellStyle();
             Digit3Btn.TabStop = false;

@@ -13,7 +13,7 @@ namespace Smart_Calculator
         /// Builds the search, matrix, series, date and file-list panels, mostly hidden; labels A–N
         /// share Alabel_Click.
         /// </summary>
-        private void InitializeComponentPart7()
+        private void InitializePanels()
         { 
         System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
         System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();

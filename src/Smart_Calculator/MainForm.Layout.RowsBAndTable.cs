@@ -2,9 +2,9 @@ namespace Smart_Calculator {
     public partial class MainForm : System.Windows.Forms.Form {
         /// <summary>
         /// Rows B and A, built like row C; the formula editor, the message boxes and the table with
-        /// its search box (the search box's children follow in Part7).
+        /// its search box (the search box's children follow in InitializePanels).
         /// </summary>
-        private void InitializeComponentPart6() {
+        private void InitializeRowsBAndTable() {
             this.B3Label.Visible = false;
             this.B2Label.AutoSize = true;
             this.B2Label.BackColor = System.Drawing.Color.Transparent;

@@ -4,7 +4,7 @@ namespace Smart_Calculator {
         /// Every letter button shares ABtn_Click; panels and first two operand labels share
         /// CalField0Panel_Click.
         /// </summary>
-        private void InitializeComponentPart5() {
+        private void InitializeRowsFtoB() {
             this.F14Label.Name = "F14Label";
             this.F14Label.Size = new System.Drawing.Size(25, 14);
             this.F14Label.TabIndex = 36;

@@ -11,7 +11,7 @@ namespace Smart_Calculator
 		/// <summary>
 		/// Builds rows J down to F; every row shares the same click handlers.
 		/// </summary>
-		private void InitializeComponentPart4()
+		private void InitializeRowsJtoF()
 			{
 			this.Result10Panel.Controls.Add( this.Field10Note );
 				this.Result10Panel.Controls.Add( this.Result10Label );

@@ -12,7 +12,7 @@ namespace Smart_Calculator
         /// <summary>
         /// Rows sit 34 px apart, and every letter button shares ABtn_Click.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeRowsOtoK()
         {
             // 
             // O9Label

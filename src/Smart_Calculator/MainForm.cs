@@ -22,7 +22,7 @@ namespace Smart_Calculator
 	{
 		/// <summary>
 		/// Creates every control and suspends layout on each container before any property is set.
-		/// The remaining setup runs in the Part2 to Part9 calls, in order, starting while layout is
+		/// The remaining setup runs in the calls at its end, in order, starting while layout is
 		/// still suspended.
 		/// </summary>
 		private void InitializeComponent()
@@ -1092,14 +1092,14 @@ namespace Smart_Calculator
 			this.Digit3Btn.Name = "Digit3Btn";
 			this.Digit3Btn.Size = new System.Drawing.Size(30, 31);
 			this.Digit3Btn.TabIndex = 36;
-			this.InitializeComponentPart2();
-			this.InitializeComponentPart3();
-			this.InitializeComponentPart4();
-			this.InitializeComponentPart5();
-			this.InitializeComponentPart6();
-			this.InitializeComponentPart7();
-			this.InitializeComponentPart8();
-			this.InitializeComponentPart9();
+			this.InitializeKeypad();
+			this.InitializeRowsOtoK();
+			this.InitializeRowsJtoF();
+			this.InitializeRowsFtoB();
+			this.InitializeRowsBAndTable();
+			this.InitializePanels();
+			this.InitializeFiltersAndStrips();
+			this.InitializeForm();
 		}
 	}
 }
