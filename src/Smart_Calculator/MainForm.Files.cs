@@ -313,7 +313,7 @@ namespace Smart_Calculator
 				Table_Rows(n + lines.Length - 18);
 				for (int k = 18; k < lines.Length; k++)
 					Set_Table_Row(n++, lines[k]);
-				form_smooth_text = Listed_ID(row).Substring(2, 10);
+				form_period_end = Listed_ID(row).Substring(2, 10);
 			}
 			Table_Rows(n + 1);
 			for (int c = 1; c <= 14; c++)

@@ -22,7 +22,7 @@ namespace Smart_Calculator
 		/// <summary>
 		/// The end date of an accounts period.
 		/// </summary>
-		public static string form_smooth_text = "";
+		public static string form_period_end = "";
 		/// <summary>
 		/// -4 while an accounts period is shown; any other value but 0 gives the file-name wording.
 		/// </summary>

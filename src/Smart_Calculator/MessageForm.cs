@@ -289,7 +289,7 @@ namespace Smart_Calculator
                         if (MainForm.form_specal_mode == -4)
                         {
                             this.FileNameLabel.Text = "记账日期：" + MainForm.form_filename +
-                                                                        " 至 " + MainForm.form_smooth_text;
+                                                                        " 至 " + MainForm.form_period_end;
                             this.UserNameLabel.Text = "操作人: " + user;
                         }
                         else
@@ -303,7 +303,7 @@ namespace Smart_Calculator
                         if (MainForm.form_specal_mode == -4)
                         {
                             this.FileNameLabel.Text =  "Period：" + MainForm.form_filename +
-                                                                        " 至 " + MainForm.form_smooth_text;
+                                                                        " 至 " + MainForm.form_period_end;
                             this.UserNameLabel.Text = "User: " + user;
                         }
                         else
