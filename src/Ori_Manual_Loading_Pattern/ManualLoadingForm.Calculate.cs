@@ -401,16 +401,16 @@ namespace Ori_Manual_Loading_Pattern
             // Every divisor of the request is one layout. For example, 12 gives 1, 2, 3, 4, 6 and
             // 12, each paired with 12 / i. The arrays are sized to the request, which always holds
             // every divisor.
-            int[] num_unit_per_layer = new int[req_units];
-            int[] num_layer = new int[req_units];
+            int[] num_layers = new int[req_units];
+            int[] units_per_layer = new int[req_units];
 
             pal_grid_rows = 0;
             for (i = 1; i <= req_units; i++)
             {
                 if (req_units % i == 0)
                 {
-                    num_unit_per_layer[pal_grid_rows] = i;
-                    num_layer[pal_grid_rows] = req_units / i;
+                    num_layers[pal_grid_rows] = i;
+                    units_per_layer[pal_grid_rows] = req_units / i;
                     pal_grid_rows++;
                 }
             }
@@ -466,16 +466,16 @@ namespace Ori_Manual_Loading_Pattern
 
             for (pre_select = 0; pre_select < poss_answers; pre_select++)
             {
-                AreaGrid.Rows[pal_grid_rows].Cells[0].Value = num_unit_per_layer[pre_select].ToString();
+                AreaGrid.Rows[pal_grid_rows].Cells[0].Value = num_layers[pre_select].ToString();
 
                 // Up to three rows can come from each divisor: the best straight grid, a second
                 // straight grid when the box is not square, and a mixed-orientation layout (boxes)
                 // or staggered layout (cylinders) if one is found.
-                min_cont_surface = Get_Number_perRow_And_perCol(num_unit_per_layer[pre_select], num_layer[pre_select], out perRow, out perCol,
+                min_cont_surface = Get_Number_perRow_And_perCol(num_layers[pre_select], units_per_layer[pre_select], out perRow, out perCol,
                     out perRow1, out perCol1, out ld_w, out ld_d,
                     out w0, out dd, out ld_h);  // 貨品は箱か円筒の場合　のどちらでも　正しく計算して貰う
 
-                AreaGrid.Rows[pal_grid_rows].Cells[1].Value = perRow.ToString() + "x" + perCol.ToString() + " = " + num_layer[pre_select].ToString();
+                AreaGrid.Rows[pal_grid_rows].Cells[1].Value = perRow.ToString() + "x" + perCol.ToString() + " = " + units_per_layer[pre_select].ToString();
                 AreaGrid.Rows[pal_grid_rows].Cells[2].Value = min_cont_surface.ToString("G6");
                 form_cw[pal_grid_rows] = ld_w;
                 form_cl[pal_grid_rows] = ld_d;
@@ -486,10 +486,10 @@ namespace Ori_Manual_Loading_Pattern
                 // counts are −1.
                 if (perRow1 > 0 && perCol1 > 0)
                 {
-                    this.AreaGrid.Rows[pal_grid_rows].Cells[0].Value = num_unit_per_layer[pre_select].ToString();
-                    this.AreaGrid.Rows[pal_grid_rows].Cells[1].Value = perRow1.ToString() + "x" + perCol1.ToString() + " = " + num_layer[pre_select].ToString();
+                    this.AreaGrid.Rows[pal_grid_rows].Cells[0].Value = num_layers[pre_select].ToString();
+                    this.AreaGrid.Rows[pal_grid_rows].Cells[1].Value = perRow1.ToString() + "x" + perCol1.ToString() + " = " + units_per_layer[pre_select].ToString();
 
-                    ld_h = num_unit_per_layer[pre_select] * box_H + form_iheig;  // 箱の高さ
+                    ld_h = num_layers[pre_select] * box_H + form_iheig;  // 箱の高さ
                     w = perRow1 * box_W + form_iwid;  // 箱の横幅
                     d = perCol1 * box_D + form_ilen;  // 箱の奥行
                     // Dimensions are in millimetres, so dividing by 10⁶ gives m². For example,
@@ -505,20 +505,20 @@ namespace Ori_Manual_Loading_Pattern
 
                 if (charge_typ == 0)
                 {    // 貨品が箱の場合　
-                    w = Get_MinSurface_Container_Size_For_Charge_Box(num_unit_per_layer[pre_select], num_layer[pre_select], out ld_w, out ld_d, out ld_h,
+                    w = Get_MinSurface_Container_Size_For_Charge_Box(num_layers[pre_select], units_per_layer[pre_select], out ld_w, out ld_d, out ld_h,
                                                                      out group1_n, out group2_n,
                                                                      out orient0_rows, out orient0_quats, out orient1_rows, out orient1_quats, out orient01_mode);
                     // The mixed-orientation layout is only listed when it beats the surface of the
                     // last straight row just computed.
                     if (w > 0 && w < min_cont_surface)
                     {
-                        this.AreaGrid.Rows[pal_grid_rows].Cells[0].Value = num_unit_per_layer[pre_select].ToString();
+                        this.AreaGrid.Rows[pal_grid_rows].Cells[0].Value = num_layers[pre_select].ToString();
                         // An upper-case X marks mode 1, where the two orientation groups are
                         // stacked along the depth rather than side by side.
                         if (orient01_mode == 0)
-                            AreaGrid.Rows[pal_grid_rows].Cells[1].Value = orient0_rows.ToString() + "x" + orient0_quats.ToString() + "+" + orient1_rows.ToString() + "x" + orient1_quats.ToString() + " = " + num_layer[pre_select].ToString();
+                            AreaGrid.Rows[pal_grid_rows].Cells[1].Value = orient0_rows.ToString() + "x" + orient0_quats.ToString() + "+" + orient1_rows.ToString() + "x" + orient1_quats.ToString() + " = " + units_per_layer[pre_select].ToString();
                         else
-                            AreaGrid.Rows[pal_grid_rows].Cells[1].Value = orient0_rows.ToString() + "X" + orient0_quats.ToString() + "+" + orient1_rows.ToString() + "X" + orient1_quats.ToString() + " = " + num_layer[pre_select].ToString();
+                            AreaGrid.Rows[pal_grid_rows].Cells[1].Value = orient0_rows.ToString() + "X" + orient0_quats.ToString() + "+" + orient1_rows.ToString() + "X" + orient1_quats.ToString() + " = " + units_per_layer[pre_select].ToString();
 
                         this.AreaGrid.Rows[pal_grid_rows].Cells[2].Value = w.ToString("G6");
                         form_cw[pal_grid_rows] = ld_w;
@@ -530,14 +530,14 @@ namespace Ori_Manual_Loading_Pattern
                 }
                 else if (charge_typ == 1)
                 {         // 貨品が円筒の場合　
-                    tmp = Get_2Dimension_RowCol_Alignment_For_Cylinder_CompactLoading(num_unit_per_layer[pre_select], num_layer[pre_select], out ld_w, out ld_d, out ld_h,
+                    tmp = Get_2Dimension_RowCol_Alignment_For_Cylinder_CompactLoading(num_layers[pre_select], units_per_layer[pre_select], out ld_w, out ld_d, out ld_h,
                                                             out n1, out group1_n, out n2, out group2_n);
                     // A staggered layout is listed whenever one exists, even if its surface is
                     // larger than a straight grid's.
                     if (tmp > 0)
                     {    //　隙間が少ない配列になる時
-                        this.AreaGrid.Rows[pal_grid_rows].Cells[0].Value = num_unit_per_layer[pre_select].ToString();
-                        this.AreaGrid.Rows[pal_grid_rows].Cells[1].Value = n1.ToString() + "x" + group1_n.ToString() + "+" + n2.ToString() + "x" + group2_n.ToString() + " = " + num_layer[pre_select].ToString();
+                        this.AreaGrid.Rows[pal_grid_rows].Cells[0].Value = num_layers[pre_select].ToString();
+                        this.AreaGrid.Rows[pal_grid_rows].Cells[1].Value = n1.ToString() + "x" + group1_n.ToString() + "+" + n2.ToString() + "x" + group2_n.ToString() + " = " + units_per_layer[pre_select].ToString();
 
                         this.AreaGrid.Rows[pal_grid_rows].Cells[2].Value = tmp.ToString("G6");
                         form_cw[pal_grid_rows] = ld_w;
@@ -1101,9 +1101,9 @@ namespace Ori_Manual_Loading_Pattern
 
             // Reached only when the sender is not AreaGrid. It draws the row that has the current
             // cell.
-            int num_layer = AreaGrid.CurrentCell.RowIndex;
+            int row = AreaGrid.CurrentCell.RowIndex;
             Clear_Graphics();
-            NumLayer_Select_Routine(num_layer, true);
+            NumLayer_Select_Routine(row, true);
         }
 
     }

@@ -514,13 +514,14 @@ namespace Ori_Manual_Loading_Pattern
 
 
         /// <summary>
-        /// /calculate a specific minimum size innersurface 
+        /// Builds the slab of one inner side (padding) against the outer container walls and
+        /// projects its eight corners to pixels.
         /// </summary>
-        /// <param name="side_mode">0:front,1:right,2:back,3:left,4:top,5:bottom</param>
-        /// <param name="in_T">box wall's thinkness</param>
+        /// <param name="side_mode">0:bottom,1:top,2:left,3:right,4:back,5:front</param>
+        /// <param name="in_T">thickness of the padding</param>
         /// <param name="Bside_px">Bside_px and Bside_pz return pixel coordinates of the minimum inside surface</param>
         /// <param name="Bside_pz">Bside_px and Bside_pz return pixel coordinates of the minimum inside surface</param>
-        /// <param name="maxy_pnt_idx">only output-pnt_idx for front direction, not for others.</param>
+        /// <param name="maxy_pnt_idx">the slab corner with the largest rotated y</param>
         private void Get_Innerside_Coordinates_Pixels(int side_mode, double in_T, int[] Bside_px, int[] Bside_pz, out int maxy_pnt_idx)
         {
             // New arrays are made on each call so the contain_*0 source arrays are never altered.
@@ -556,7 +557,7 @@ namespace Ori_Manual_Loading_Pattern
 
                 if (side_mode == 0)//out as in
                 {
-                    // For the front slab, corners 0, 1, 4 and 5 keep the outer z, and 2, 3, 6 and
+                    // For the bottom slab, corners 0, 1, 4 and 5 keep the outer z, and 2, 3, 6 and
                     // 7 move to outer z plus the wall thickness. With z0 = 0 and in_T = 5, the
                     // slab spans z 0 to 5.
                     contain_z[2] = contain_z[0] + in_T;
@@ -566,7 +567,7 @@ namespace Ori_Manual_Loading_Pattern
                 }
                 else//(side_mode==1)
                 {
-                    // For the right slab, the far z of corners 2, 3, 6 and 7 stays, and the near
+                    // For the top slab, the far z of corners 2, 3, 6 and 7 stays, and the near
                     // face is set to that z minus the thickness.
                     contain_z[0] = contain_z[3] - in_T;
                     contain_z[1] = contain_z[0];
@@ -596,7 +597,7 @@ namespace Ori_Manual_Loading_Pattern
                 }
                 if (side_mode == 2)//out as in
                 {
-                    // For the back slab, x runs from the outer x of corner 0 to that x plus in_T,
+                    // For the left slab, x runs from the outer x of corner 0 to that x plus in_T,
                     // applied to corners 1, 2, 5 and 6.
                     contain_x[1] = contain_x[0] + in_T;
                     contain_x[2] = contain_x[1];
@@ -605,7 +606,7 @@ namespace Ori_Manual_Loading_Pattern
                 }
                 else//(side_mode==3)
                 {
-                    // For the left slab, corners 0, 3, 4 and 7 move to the outer x of corner 1
+                    // For the right slab, corners 0, 3, 4 and 7 move to the outer x of corner 1
                     // minus in_T.
                     contain_x[0] = contain_x[1] - in_T;
                     contain_x[4] = contain_x[0];
@@ -630,8 +631,8 @@ namespace Ori_Manual_Loading_Pattern
                 }
                 if (side_mode == 4)//out as in
                 {
-                    // For the top slab, the upper corners 4 to 7 keep y, and the lower corners 0
-                    // to 3 sit in_T below corner 4.
+                    // For the back slab, the back corners 4 to 7 keep y, and the front corners 0
+                    // to 3 sit in_T in front of corner 4.
                     contain_y[0] = contain_y[4] - in_T;
                     contain_y[1] = contain_y[0];
                     contain_y[2] = contain_y[0];
@@ -640,8 +641,8 @@ namespace Ori_Manual_Loading_Pattern
                 else//(side_mode==5)
                 {
 
-                    // For the bottom slab, the lower corners 0 to 3 keep y, and the upper corners
-                    // 4 to 7 sit in_T above corner 0.
+                    // For the front slab, the front corners 0 to 3 keep y, and the back corners
+                    // 4 to 7 sit in_T behind corner 0.
                     contain_y[4] = contain_y[0] + in_T;
                     contain_y[5] = contain_y[4];
                     contain_y[6] = contain_y[4];

@@ -470,8 +470,8 @@ namespace Ori_Manual_Loading_Pattern
         /// <summary>
         /// Picks the container corner with the largest rotated contain_oriy. It draws dashed lines
         /// from that corner to its three neighbouring corners, then asks Draw_Innersides for the
-        /// three walls that meet there. Wall indices used here: 0 and 1 are the side walls, 2 and 3
-        /// the front and back, 4 and 5 the bottom and top. With clear_mode true, every dashed line
+        /// three walls that meet there. Wall indices are those of Draw_Innersides: 0 bottom, 1 top,
+        /// 2 left, 3 right, 4 back and 5 front. With clear_mode true, every dashed line
         /// is drawn in Silver and the per-edge colours are skipped.
         /// </summary>
         void Draw_Container_Back_Lines_InnerSides_Planes(bool clear_mode) // all coordinates are now int
@@ -520,13 +520,9 @@ namespace Ori_Manual_Loading_Pattern
                     myPen2.Color = Color.Red;
                 g.DrawLine(myPen2, contain_px[4], contain_pz[4], contain_px[7], contain_pz[7]);
 
-                bool is_leftside_drawn = Draw_Innersides(0, clear_mode);
-                bool is_frontside_drawn = Draw_Innersides(2, clear_mode);
-                bool is_bottomside_drawn = Draw_Innersides(4, clear_mode);
-
-                lineDrawn[0] = is_leftside_drawn;
-                lineDrawn[2] = is_frontside_drawn;
-                lineDrawn[4] = is_bottomside_drawn;
+                lineDrawn[0] = Draw_Innersides(0, clear_mode);
+                lineDrawn[2] = Draw_Innersides(2, clear_mode);
+                lineDrawn[4] = Draw_Innersides(4, clear_mode);
             }
             else if (Neartoviewer_sideindex == 0)
             {
@@ -540,13 +536,9 @@ namespace Ori_Manual_Loading_Pattern
                     myPen2.Color = Color.Red;
                 g.DrawLine(myPen2, contain_px[0], contain_pz[0], contain_px[3], contain_pz[3]);
 
-                bool is_leftside_drawn = Draw_Innersides(0, clear_mode);
-                bool is_frontside_drawn = Draw_Innersides(2, clear_mode);
-                bool is_topside_drawn = Draw_Innersides(5, clear_mode);
-
-                lineDrawn[0] = is_leftside_drawn;
-                lineDrawn[2] = is_frontside_drawn;
-                lineDrawn[5] = is_topside_drawn;
+                lineDrawn[0] = Draw_Innersides(0, clear_mode);
+                lineDrawn[2] = Draw_Innersides(2, clear_mode);
+                lineDrawn[5] = Draw_Innersides(5, clear_mode);
             }
             else if (Neartoviewer_sideindex == 1)
             {
@@ -560,13 +552,9 @@ namespace Ori_Manual_Loading_Pattern
                     myPen2.Color = Color.Maroon;
                 g.DrawLine(myPen2, contain_px[1], contain_pz[1], contain_px[5], contain_pz[5]);
 
-                bool is_rightside_drawn = Draw_Innersides(0, clear_mode);
-                bool is_backside_drawn = Draw_Innersides(3, clear_mode);
-                bool is_topside_drawn = Draw_Innersides(5, clear_mode);
-
-                lineDrawn[0] = is_rightside_drawn;
-                lineDrawn[3] = is_backside_drawn;
-                lineDrawn[5] = is_topside_drawn;
+                lineDrawn[0] = Draw_Innersides(0, clear_mode);
+                lineDrawn[3] = Draw_Innersides(3, clear_mode);
+                lineDrawn[5] = Draw_Innersides(5, clear_mode);
             }
             else if (Neartoviewer_sideindex == 2)
             {
@@ -580,13 +568,9 @@ namespace Ori_Manual_Loading_Pattern
                     myPen2.Color = Color.Maroon;
                 g.DrawLine(myPen2, contain_px[2], contain_pz[2], contain_px[6], contain_pz[6]);
 
-                bool is_rightside_drawn = Draw_Innersides(1, clear_mode);
-                bool is_backside_drawn = Draw_Innersides(3, clear_mode);
-                bool is_topside_drawn = Draw_Innersides(5, clear_mode);
-
-                lineDrawn[1] = is_rightside_drawn;
-                lineDrawn[3] = is_backside_drawn;
-                lineDrawn[5] = is_topside_drawn;
+                lineDrawn[1] = Draw_Innersides(1, clear_mode);
+                lineDrawn[3] = Draw_Innersides(3, clear_mode);
+                lineDrawn[5] = Draw_Innersides(5, clear_mode);
             }
             else if (Neartoviewer_sideindex == 3)
             {
@@ -600,13 +584,9 @@ namespace Ori_Manual_Loading_Pattern
                     myPen2.Color = Color.Maroon;
                 g.DrawLine(myPen2, contain_px[3], contain_pz[3], contain_px[7], contain_pz[7]);
 
-                bool is_rightside_drawn = Draw_Innersides(1, clear_mode);
-                bool is_frontside_drawn = Draw_Innersides(2, clear_mode);
-                bool is_topside_drawn = Draw_Innersides(5, clear_mode);
-
-                lineDrawn[1] = is_rightside_drawn;
-                lineDrawn[2] = is_frontside_drawn;
-                lineDrawn[5] = is_topside_drawn;
+                lineDrawn[1] = Draw_Innersides(1, clear_mode);
+                lineDrawn[2] = Draw_Innersides(2, clear_mode);
+                lineDrawn[5] = Draw_Innersides(5, clear_mode);
             }
             else if (Neartoviewer_sideindex == 5)
             {
@@ -620,13 +600,9 @@ namespace Ori_Manual_Loading_Pattern
                     myPen2.Color = Color.Red;
                 g.DrawLine(myPen2, contain_px[5], contain_pz[5], contain_px[6], contain_pz[6]);
 
-                bool is_leftside_drawn = Draw_Innersides(0, clear_mode);
-                bool is_backside_drawn = Draw_Innersides(3, clear_mode);
-                bool is_bottomside_drawn = Draw_Innersides(4, clear_mode);
-
-                lineDrawn[0] = is_leftside_drawn;
-                lineDrawn[3] = is_backside_drawn;
-                lineDrawn[4] = is_bottomside_drawn;
+                lineDrawn[0] = Draw_Innersides(0, clear_mode);
+                lineDrawn[3] = Draw_Innersides(3, clear_mode);
+                lineDrawn[4] = Draw_Innersides(4, clear_mode);
             }
             else if (Neartoviewer_sideindex == 6)
             {
@@ -640,13 +616,9 @@ namespace Ori_Manual_Loading_Pattern
                     myPen2.Color = Color.Red;
                 g.DrawLine(myPen2, contain_px[6], contain_pz[6], contain_px[5], contain_pz[5]);
 
-                bool is_rightside_drawn = Draw_Innersides(1, clear_mode);
-                bool is_backside_drawn = Draw_Innersides(3, clear_mode);
-                bool is_bottomside_drawn = Draw_Innersides(4, clear_mode);
-
-                lineDrawn[1] = is_rightside_drawn;
-                lineDrawn[3] = is_backside_drawn;
-                lineDrawn[4] = is_bottomside_drawn;
+                lineDrawn[1] = Draw_Innersides(1, clear_mode);
+                lineDrawn[3] = Draw_Innersides(3, clear_mode);
+                lineDrawn[4] = Draw_Innersides(4, clear_mode);
             }
             else if (Neartoviewer_sideindex == 7)
             {
@@ -660,13 +632,9 @@ namespace Ori_Manual_Loading_Pattern
                     myPen2.Color = Color.Red;
                 g.DrawLine(myPen2, contain_px[7], contain_pz[7], contain_px[4], contain_pz[4]);
 
-                bool is_rightside_drawn = Draw_Innersides(1, clear_mode);
-                bool is_frontside_drawn = Draw_Innersides(2, clear_mode);
-                bool is_bottomside_drawn = Draw_Innersides(4, clear_mode);
-
-                lineDrawn[1] = is_rightside_drawn;
-                lineDrawn[2] = is_frontside_drawn;
-                lineDrawn[4] = is_bottomside_drawn;
+                lineDrawn[1] = Draw_Innersides(1, clear_mode);
+                lineDrawn[2] = Draw_Innersides(2, clear_mode);
+                lineDrawn[4] = Draw_Innersides(4, clear_mode);
             }
 
             // The solid blue edges are drawn only in normal mode. Clearing mode leaves any blue
