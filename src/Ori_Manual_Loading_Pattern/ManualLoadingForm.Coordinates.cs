@@ -263,14 +263,14 @@ namespace Ori_Manual_Loading_Pattern
       bool Need_change;
  
       // ReqNumUnitBox shares this handler but only toggles the rotation panel: above 5000 units
-      // the panel is hidden and label16 is shown. It returns before any input filtering.
+      // the panel is hidden and CalcNoteLabel is shown. It returns before any input filtering.
       if(sender == ReqNumUnitBox && Is_max_loding){
          if(!String.IsNullOrEmpty(ReqNumUnitBox.Text) && 
             Glob.mix_atof(ReqNumUnitBox.Text) > 5000){
-            label16.Visible = true; RotationPanel.Visible = false;
+            CalcNoteLabel.Visible = true; RotationPanel.Visible = false;
          }
          else{
-            RotationPanel.Visible = true; label16.Visible = false;
+            RotationPanel.Visible = true; CalcNoteLabel.Visible = false;
          }
          return;
       }

@@ -54,18 +54,18 @@ namespace Ori_Manual_Loading_Pattern
             BoxHBox = new TextBox();
             ChargeWeightlabel = new Label();
             ChargeWeightBox = new TextBox();
-            label6 = new Label();
+            ChargeWeightNoteLabel = new Label();
             ContainLabel = new Label();
             Contain_WLimitLabel = new Label();
             Contain_WLimitBox = new TextBox();
-            label10 = new Label();
+            Contain_WLimitNoteLabel = new Label();
             ReqNumUnitlabel = new Label();
             ReqNumUnitBox = new TextBox();
-            label5 = new Label();
+            CartonTLabel = new Label();
             CartonTBox = new TextBox();
-            label8 = new Label();
+            CartonTNoteLabel = new Label();
             InnerSideLabel = new Label();
-            label9 = new Label();
+            InnerSideNoteLabel = new Label();
             BottomLabel = new Label();
             BottomTbox = new TextBox();
             TopLabel = new Label();
@@ -79,14 +79,14 @@ namespace Ori_Manual_Loading_Pattern
             FrontLabel = new Label();
             FrontTbox = new TextBox();
             DoCalBtn = new Button();
-            label16 = new Label();
+            CalcNoteLabel = new Label();
             AreaGrid = new DataGridView();
             dataGridViewTextBoxColumn28 = new DataGridViewTextBoxColumn();
             dataGridViewTextBoxColumn29 = new DataGridViewTextBoxColumn();
             dataGridViewTextBoxColumn30 = new DataGridViewTextBoxColumn();
             ContainerIssuePanel = new Panel();
             ContainerLabel = new Label();
-            label7 = new Label();
+            InnerOuterLabel = new Label();
             Widthlabel = new Label();
             ContWidEdit = new TextBox();
             ExtContWidEdit = new TextBox();
@@ -96,9 +96,9 @@ namespace Ori_Manual_Loading_Pattern
             Heightlabel = new Label();
             ContHeigEdit = new TextBox();
             ExtContHeigEdit = new TextBox();
-            label12 = new Label();
-            MaterialSpedingBox = new TextBox();
-            label13 = new Label();
+            MaterialSpendingLabel = new Label();
+            MaterialSpendingBox = new TextBox();
+            MaterialUnitLabel = new Label();
             RotationPanel = new Panel();
             RotationLabel = new Label();
             X_RotationBtn = new Button();
@@ -369,7 +369,7 @@ namespace Ori_Manual_Loading_Pattern
             // ContainerIssuePanel
             // 
             ContainerIssuePanel.Controls.Add(ContainerLabel);
-            ContainerIssuePanel.Controls.Add(label7);
+            ContainerIssuePanel.Controls.Add(InnerOuterLabel);
             ContainerIssuePanel.Controls.Add(Widthlabel);
             ContainerIssuePanel.Controls.Add(ContWidEdit);
             ContainerIssuePanel.Controls.Add(ExtContWidEdit);
@@ -379,9 +379,9 @@ namespace Ori_Manual_Loading_Pattern
             ContainerIssuePanel.Controls.Add(Heightlabel);
             ContainerIssuePanel.Controls.Add(ContHeigEdit);
             ContainerIssuePanel.Controls.Add(ExtContHeigEdit);
-            ContainerIssuePanel.Controls.Add(label12);
-            ContainerIssuePanel.Controls.Add(MaterialSpedingBox);
-            ContainerIssuePanel.Controls.Add(label13);
+            ContainerIssuePanel.Controls.Add(MaterialSpendingLabel);
+            ContainerIssuePanel.Controls.Add(MaterialSpendingBox);
+            ContainerIssuePanel.Controls.Add(MaterialUnitLabel);
             ContainerIssuePanel.Dock = DockStyle.Bottom;
             ContainerIssuePanel.Location = new Point(0, 208);
             ContainerIssuePanel.Name = "ContainerIssuePanel";
@@ -396,13 +396,13 @@ namespace Ori_Manual_Loading_Pattern
             ContainerLabel.TabIndex = 0;
             ContainerLabel.Text = "Calculated container size (mm)";
             // 
-            // label7
+            // InnerOuterLabel
             // 
-            label7.AutoSize = true;
-            label7.Location = new Point(58, 20);
-            label7.Name = "label7";
-            label7.TabIndex = 0;
-            label7.Text = "Inner                  Outer";
+            InnerOuterLabel.AutoSize = true;
+            InnerOuterLabel.Location = new Point(58, 20);
+            InnerOuterLabel.Name = "InnerOuterLabel";
+            InnerOuterLabel.TabIndex = 0;
+            InnerOuterLabel.Text = "Inner                  Outer";
             // 
             // Widthlabel
             // 
@@ -486,30 +486,30 @@ namespace Ori_Manual_Loading_Pattern
             ExtContHeigEdit.TabIndex = 0;
             ExtContHeigEdit.TabStop = false;
             // 
-            // label12
+            // MaterialSpendingLabel
             // 
-            label12.AutoSize = true;
-            label12.Location = new Point(215, 39);
-            label12.Name = "label12";
-            label12.TabIndex = 0;
-            label12.Text = "Material per unit";
+            MaterialSpendingLabel.AutoSize = true;
+            MaterialSpendingLabel.Location = new Point(215, 39);
+            MaterialSpendingLabel.Name = "MaterialSpendingLabel";
+            MaterialSpendingLabel.TabIndex = 0;
+            MaterialSpendingLabel.Text = "Material per unit";
             // 
-            // MaterialSpedingBox
+            // MaterialSpendingBox
             // 
-            MaterialSpedingBox.Location = new Point(215, 58);
-            MaterialSpedingBox.Name = "MaterialSpedingBox";
-            MaterialSpedingBox.ReadOnly = true;
-            MaterialSpedingBox.Size = new Size(70, 20);
-            MaterialSpedingBox.TabIndex = 0;
-            MaterialSpedingBox.TabStop = false;
+            MaterialSpendingBox.Location = new Point(215, 58);
+            MaterialSpendingBox.Name = "MaterialSpendingBox";
+            MaterialSpendingBox.ReadOnly = true;
+            MaterialSpendingBox.Size = new Size(70, 20);
+            MaterialSpendingBox.TabIndex = 0;
+            MaterialSpendingBox.TabStop = false;
             // 
-            // label13
+            // MaterialUnitLabel
             // 
-            label13.AutoSize = true;
-            label13.Location = new Point(215, 83);
-            label13.Name = "label13";
-            label13.TabIndex = 0;
-            label13.Text = "(m²)";
+            MaterialUnitLabel.AutoSize = true;
+            MaterialUnitLabel.Location = new Point(215, 83);
+            MaterialUnitLabel.Name = "MaterialUnitLabel";
+            MaterialUnitLabel.TabIndex = 0;
+            MaterialUnitLabel.Text = "(m²)";
             // 
             // InputSizePanel
             // 
@@ -526,18 +526,18 @@ namespace Ori_Manual_Loading_Pattern
             InputSizePanel.Controls.Add(BoxHBox);
             InputSizePanel.Controls.Add(ChargeWeightlabel);
             InputSizePanel.Controls.Add(ChargeWeightBox);
-            InputSizePanel.Controls.Add(label6);
+            InputSizePanel.Controls.Add(ChargeWeightNoteLabel);
             InputSizePanel.Controls.Add(ContainLabel);
             InputSizePanel.Controls.Add(Contain_WLimitLabel);
             InputSizePanel.Controls.Add(Contain_WLimitBox);
-            InputSizePanel.Controls.Add(label10);
+            InputSizePanel.Controls.Add(Contain_WLimitNoteLabel);
             InputSizePanel.Controls.Add(ReqNumUnitlabel);
             InputSizePanel.Controls.Add(ReqNumUnitBox);
-            InputSizePanel.Controls.Add(label5);
+            InputSizePanel.Controls.Add(CartonTLabel);
             InputSizePanel.Controls.Add(CartonTBox);
-            InputSizePanel.Controls.Add(label8);
+            InputSizePanel.Controls.Add(CartonTNoteLabel);
             InputSizePanel.Controls.Add(InnerSideLabel);
-            InputSizePanel.Controls.Add(label9);
+            InputSizePanel.Controls.Add(InnerSideNoteLabel);
             InputSizePanel.Controls.Add(BottomLabel);
             InputSizePanel.Controls.Add(BottomTbox);
             InputSizePanel.Controls.Add(TopLabel);
@@ -551,7 +551,7 @@ namespace Ori_Manual_Loading_Pattern
             InputSizePanel.Controls.Add(FrontLabel);
             InputSizePanel.Controls.Add(FrontTbox);
             InputSizePanel.Controls.Add(DoCalBtn);
-            InputSizePanel.Controls.Add(label16);
+            InputSizePanel.Controls.Add(CalcNoteLabel);
             InputSizePanel.Location = new Point(0, 0);
             InputSizePanel.Name = "InputSizePanel";
             InputSizePanel.Size = new Size(350, 292);
@@ -680,14 +680,14 @@ namespace Ori_Manual_Loading_Pattern
             ChargeWeightBox.TabStop = false;
             ChargeWeightBox.Visible = false;
             // 
-            // label6
+            // ChargeWeightNoteLabel
             // 
-            label6.AutoSize = true;
-            label6.Location = new Point(228, 110);
-            label6.Name = "label6";
-            label6.TabIndex = 0;
-            label6.Text = "(optional)";
-            label6.Visible = false;
+            ChargeWeightNoteLabel.AutoSize = true;
+            ChargeWeightNoteLabel.Location = new Point(228, 110);
+            ChargeWeightNoteLabel.Name = "ChargeWeightNoteLabel";
+            ChargeWeightNoteLabel.TabIndex = 0;
+            ChargeWeightNoteLabel.Text = "(optional)";
+            ChargeWeightNoteLabel.Visible = false;
             // 
             // ContainLabel
             // 
@@ -716,14 +716,14 @@ namespace Ori_Manual_Loading_Pattern
             Contain_WLimitBox.TabStop = false;
             Contain_WLimitBox.Visible = false;
             // 
-            // label10
+            // Contain_WLimitNoteLabel
             // 
-            label10.AutoSize = true;
-            label10.Location = new Point(228, 150);
-            label10.Name = "label10";
-            label10.TabIndex = 0;
-            label10.Text = "(optional)";
-            label10.Visible = false;
+            Contain_WLimitNoteLabel.AutoSize = true;
+            Contain_WLimitNoteLabel.Location = new Point(228, 150);
+            Contain_WLimitNoteLabel.Name = "Contain_WLimitNoteLabel";
+            Contain_WLimitNoteLabel.TabIndex = 0;
+            Contain_WLimitNoteLabel.Text = "(optional)";
+            Contain_WLimitNoteLabel.Visible = false;
             // 
             // ReqNumUnitlabel
             // 
@@ -742,13 +742,13 @@ namespace Ori_Manual_Loading_Pattern
             ReqNumUnitBox.TextChanged += new System.EventHandler(BoxWBox_TextChanged);
             ReqNumUnitBox.KeyUp += new KeyEventHandler(BoxWBox_KeyUp);
             // 
-            // label5
+            // CartonTLabel
             // 
-            label5.AutoSize = true;
-            label5.Location = new Point(3, 142);
-            label5.Name = "label5";
-            label5.TabIndex = 0;
-            label5.Text = "(3) Carton wall (mm)";
+            CartonTLabel.AutoSize = true;
+            CartonTLabel.Location = new Point(3, 142);
+            CartonTLabel.Name = "CartonTLabel";
+            CartonTLabel.TabIndex = 0;
+            CartonTLabel.Text = "(3) Carton wall (mm)";
             // 
             // CartonTBox
             // 
@@ -758,13 +758,13 @@ namespace Ori_Manual_Loading_Pattern
             CartonTBox.TabIndex = 10;
             CartonTBox.KeyUp += new KeyEventHandler(BoxWBox_KeyUp);
             // 
-            // label8
+            // CartonTNoteLabel
             // 
-            label8.AutoSize = true;
-            label8.Location = new Point(158, 142);
-            label8.Name = "label8";
-            label8.TabIndex = 0;
-            label8.Text = "(if empty, only the inner size is given)";
+            CartonTNoteLabel.AutoSize = true;
+            CartonTNoteLabel.Location = new Point(158, 142);
+            CartonTNoteLabel.Name = "CartonTNoteLabel";
+            CartonTNoteLabel.TabIndex = 0;
+            CartonTNoteLabel.Text = "(if empty, only the inner size is given)";
             // 
             // InnerSideLabel
             // 
@@ -774,13 +774,13 @@ namespace Ori_Manual_Loading_Pattern
             InnerSideLabel.TabIndex = 0;
             InnerSideLabel.Text = "(4) Add inner sides in carton (mm)";
             // 
-            // label9
+            // InnerSideNoteLabel
             // 
-            label9.AutoSize = true;
-            label9.Location = new Point(232, 170);
-            label9.Name = "label9";
-            label9.TabIndex = 0;
-            label9.Text = "(optional)";
+            InnerSideNoteLabel.AutoSize = true;
+            InnerSideNoteLabel.Location = new Point(232, 170);
+            InnerSideNoteLabel.Name = "InnerSideNoteLabel";
+            InnerSideNoteLabel.TabIndex = 0;
+            InnerSideNoteLabel.Text = "(optional)";
             // 
             // BottomLabel
             // 
@@ -888,13 +888,13 @@ namespace Ori_Manual_Loading_Pattern
             DoCalBtn.UseVisualStyleBackColor = true;
             DoCalBtn.Click += new System.EventHandler(DoCalBtn_Click);
             // 
-            // label16
+            // CalcNoteLabel
             // 
-            label16.AutoSize = true;
-            label16.Location = new Point(88, 268);
-            label16.Name = "label16";
-            label16.TabIndex = 0;
-            label16.Text = "All patterns are listed below";
+            CalcNoteLabel.AutoSize = true;
+            CalcNoteLabel.Location = new Point(88, 268);
+            CalcNoteLabel.Name = "CalcNoteLabel";
+            CalcNoteLabel.TabIndex = 0;
+            CalcNoteLabel.Text = "All patterns are listed below";
             // 
             // ReadBottompanel
             // 

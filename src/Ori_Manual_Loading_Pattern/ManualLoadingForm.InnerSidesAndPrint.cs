@@ -755,7 +755,7 @@ namespace Ori_Manual_Loading_Pattern
 
                     if (string.IsNullOrEmpty(CartonTBox.Text) == false)
                     {
-                        text = label5.Text + ": " + CartonTBox.Text;
+                        text = CartonTLabel.Text + ": " + CartonTBox.Text;
                         e.Graphics.DrawString(text, FileName_SheetID_vfont, Brushes.Black, new PointF(textXPos, line_space));
                     }
                 }

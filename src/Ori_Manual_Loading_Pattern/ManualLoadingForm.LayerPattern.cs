@@ -10,7 +10,7 @@ public partial class ManualLoadingForm : Form
 	/// <summary>
 	/// Fills the inner container sizes and material use for one AreaGrid row, builds the box centre
 	/// list for the chosen layer pattern, and draws it. For cylinders the drawing is handed to
-	/// Cal_And_Draw_Cylinder_Patten_Graphic instead.
+	/// Cal_And_Draw_Cylinder_Pattern_Graphic instead.
 	/// </summary>
 	private void NumLayer_Select_Routine(int areagrid_currow, bool draw_graphic)
 		{
@@ -146,14 +146,14 @@ public partial class ManualLoadingForm : Form
 					// Example: 200 x 300 x 400 mm outer gives 2(60000 + 120000 + 80000) = 520000
 					// mm², which is 0.52 m². For 10 units that is 0.052.
 					tempd = 0.000001 * tempd / iunst;
-					MaterialSpedingBox.Text = tempd.ToString("G6");
+					MaterialSpendingBox.Text = tempd.ToString("G6");
 					}
 				}
 
 			if (ChargeTypeCombo.SelectedIndex == 1)
 				{
 				// Cylinders
-				Cal_And_Draw_Cylinder_Patten_Graphic(areagrid_currow);
+				Cal_And_Draw_Cylinder_Pattern_Graphic(areagrid_currow);
 				// The cylinder path draws everything itself, so the box placement below must not
 				// run for cylinders.
 				return;
@@ -389,7 +389,7 @@ public partial class ManualLoadingForm : Form
 	//----------------------------------------------------------
 	// Fot Cylinders
 
-	private void Cal_And_Draw_Cylinder_Patten_Graphic(int areagrid_crow)
+	private void Cal_And_Draw_Cylinder_Pattern_Graphic(int areagrid_crow)
 		{
 		string cmdstr, numstr;
 		int i, count;

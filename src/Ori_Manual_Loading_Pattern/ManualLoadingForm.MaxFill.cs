@@ -383,7 +383,7 @@ namespace Ori_Manual_Loading_Pattern
 
                 form_max_circles = form_circle_Mrows * form_circles_per_Mrow + form_circle_Srows * form_circles_per_Srow;
 
-                Cal_And_Draw_Cylinder_Patten_Graphic(0);
+                Cal_And_Draw_Cylinder_Pattern_Graphic(0);
             }
 
             // The displayed count is capped by the calculation limit, not by the weight limit used
@@ -400,10 +400,10 @@ namespace Ori_Manual_Loading_Pattern
             // Fill percentage is cylinder volume over gross container volume, including the walls.
             // E.g. 100 cylinders of diameter 100 and length 1000 give about 785,398,163 cubic
             // units.
-            double cable_volume = show_cylns * form_cyn_L * (Math.PI * form_cyn_D * form_cyn_D / 4.0);
-            cable_volume = 100.0 * cable_volume / (contain_W * contain_D * contain_H);
+            double fill_percent = show_cylns * form_cyn_L * (Math.PI * form_cyn_D * form_cyn_D / 4.0);
+            fill_percent = 100.0 * fill_percent / (contain_W * contain_D * contain_H);
 
-            CartonTBox.Text = cable_volume.ToString("F2");
+            CartonTBox.Text = fill_percent.ToString("F2");
 
             return form_tot_num_cylinders;
         }
@@ -452,8 +452,8 @@ namespace Ori_Manual_Loading_Pattern
             form_net_cD = contain_D - back_T - front_T;
             form_net_cH = contain_H - bottom_T - top_T;
 
-            int num_circles = 0;
-            double cable_volume = 0.0;
+            int num_shown = 0;
+            double fill_percent = 0.0;
 
             // Each fixed choice passes the box dimensions in a different order, which decides the
             // upright axis, and records that choice in form_box_side_parallel as 0, 1 or 2.
@@ -652,18 +652,18 @@ namespace Ori_Manual_Loading_Pattern
 
                 form_tot_num_boxes = form_tot_num_boxes0 + form_tot_num_boxes1;
 
-                num_circles = form_tot_num_boxes;
+                num_shown = form_tot_num_boxes;
 
                 if (form_weight_limit_units > 0 && form_weight_limit_units < form_tot_num_boxes)
                 {
-                    num_circles = form_weight_limit_units;
+                    num_shown = form_weight_limit_units;
                 }
 
-                ReqNumUnitBox.Text = num_circles.ToString();
+                ReqNumUnitBox.Text = num_shown.ToString();
 
-                cable_volume = num_circles * box_W * box_D * box_H;
-                cable_volume = 100.0 * cable_volume / (contain_W * contain_D * contain_H);
-                CartonTBox.Text = cable_volume.ToString("F2");
+                fill_percent = num_shown * box_W * box_D * box_H;
+                fill_percent = 100.0 * fill_percent / (contain_W * contain_D * contain_H);
+                CartonTBox.Text = fill_percent.ToString("F2");
             }
 
             // Box drawing needs container pixels and box pixel sizes first; a failure at either
@@ -759,9 +759,9 @@ namespace Ori_Manual_Loading_Pattern
 
                 ReqNumUnitBox.Text = tot_num_boxes.ToString();
 
-                cable_volume = tot_num_boxes * box_W * box_D * box_H;
-                cable_volume = 100.0 * cable_volume / (contain_W * contain_D * contain_H);
-                CartonTBox.Text = cable_volume.ToString("F2");
+                fill_percent = tot_num_boxes * box_W * box_D * box_H;
+                fill_percent = 100.0 * fill_percent / (contain_W * contain_D * contain_H);
+                CartonTBox.Text = fill_percent.ToString("F2");
             }
 
             return form_tot_num_boxes;

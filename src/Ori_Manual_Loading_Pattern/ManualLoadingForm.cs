@@ -181,10 +181,10 @@ namespace Ori_Manual_Loading_Pattern
         private Label ChargeLabel;
         private TextBox ReqNumUnitBox;
         private Label ReqNumUnitlabel;
-        private Label label8;
-        private Label label5;
+        private Label CartonTNoteLabel;
+        private Label CartonTLabel;
         private TextBox CartonTBox;
-        private Label label9;
+        private Label InnerSideNoteLabel;
         private Label InnerSideLabel;
         private Panel CalculationPanel;
         private DataGridView AreaGrid;
@@ -192,15 +192,15 @@ namespace Ori_Manual_Loading_Pattern
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn29;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn30;
         private Panel ContainerIssuePanel;
-        private TextBox MaterialSpedingBox;
-        private Label label13;
-        private Label label12;
-        private Label label7;
+        private TextBox MaterialSpendingBox;
+        private Label MaterialUnitLabel;
+        private Label MaterialSpendingLabel;
+        private Label InnerOuterLabel;
         private Label ContainerLabel;
         private TextBox ExtContHeigEdit;
         private TextBox ExtContDepEdit;
         private TextBox ExtContWidEdit;
-        private Label label16;
+        private Label CalcNoteLabel;
         private Button DoCalBtn;
         private TextBox ContWidEdit;
         private TextBox ContDepEdit;
@@ -215,8 +215,8 @@ namespace Ori_Manual_Loading_Pattern
         private Label ChargeWeightlabel;
         private TextBox Contain_WLimitBox;
         private Label Contain_WLimitLabel;
-        private Label label10;
-        private Label label6;
+        private Label Contain_WLimitNoteLabel;
+        private Label ChargeWeightNoteLabel;
         private Label NoteLabel;
         private TextBox NoteBox;
         private Label OperatorLabel;
@@ -282,9 +282,9 @@ namespace Ori_Manual_Loading_Pattern
             // Fixed row count; it matches the 3000-entry form_cw, form_cl and form_ch arrays.
             AreaGrid.RowCount = 3000;
 
-            // Narrows the input panel to end 9 pixels past label8. The maximum-loading branch
-            // below widens it again to fit label10.
-            InputInfoPanel.Width = label8.Left+label8.Width+9;
+            // Narrows the input panel to end 9 pixels past CartonTNoteLabel. The maximum-loading branch
+            // below widens it again to fit Contain_WLimitNoteLabel.
+            InputInfoPanel.Width = CartonTNoteLabel.Left+CartonTNoteLabel.Width+9;
             rot_pnt_idx = -1;
             grid_data_loaded = false ;
             software_version = "Aer'ODE 2019-10" ;
@@ -455,9 +455,9 @@ namespace Ori_Manual_Loading_Pattern
                     CylinderOrientCombo.Items.Add("宽边垂直放");
                     CylinderOrientCombo.Items.Add("长边垂直放");
                     CylinderOrientCombo.Items.Add("取向无限制");
-                    // label16 holds the over-5000 warning in this mode. It stays hidden until a
+                    // CalcNoteLabel holds the over-5000 warning in this mode. It stays hidden until a
                     // result passes the limit.
-                    label16.Text = "充填数多于 5000 时, 没有图示。 ";
+                    CalcNoteLabel.Text = "充填数多于 5000 时, 没有图示。 ";
                 }
                 else
                 {
@@ -465,21 +465,21 @@ namespace Ori_Manual_Loading_Pattern
                     CylinderOrientCombo.Items.Add("Width vertical");
                     CylinderOrientCombo.Items.Add("Depth vertical");
                     CylinderOrientCombo.Items.Add("Non limit");
-                    label16.Text = "More than 5000 units! No graphics displayed. ";
+                    CalcNoteLabel.Text = "More than 5000 units! No graphics displayed. ";
                 }
                 CylinderOrientCombo.SelectedIndex = 0;
                 inner_operation = false;
 
                 AreaGrid.Visible = false;
-                label8.Visible = false;
+                CartonTNoteLabel.Visible = false;
                 ContainerIssuePanel.Visible = false;
                 // In this mode the count box and the second box move into the calculation panel
                 // and show results, so they become read-only and are not tab stops.
                 ReqNumUnitlabel.Parent = CalculationPanel;
                 ReqNumUnitBox.Parent = CalculationPanel;
-                label5.Parent = CalculationPanel;
+                CartonTLabel.Parent = CalculationPanel;
                 CartonTBox.Parent = CalculationPanel;
-                label16.Parent = CalculationPanel;
+                CalcNoteLabel.Parent = CalculationPanel;
                 ReqNumUnitBox.ReadOnly = true;
                 CartonTBox.ReadOnly = true;
                 ReqNumUnitBox.Top = 5;
@@ -487,11 +487,11 @@ namespace Ori_Manual_Loading_Pattern
                 ReqNumUnitlabel.Left = 1;
                 ReqNumUnitBox.Left = ReqNumUnitlabel.Left + ReqNumUnitlabel.Width + 2;
                 CartonTBox.Top = ReqNumUnitBox.Top + ReqNumUnitBox.Height + 3;
-                label5.Top = CartonTBox.Top + 1;
+                CartonTLabel.Top = CartonTBox.Top + 1;
                 CartonTBox.Left = ReqNumUnitBox.Left;
                 // Labels are right-aligned to their boxes by subtracting the label width. Any text
                 // change below that alters the width must recompute Left.
-                label5.Left = CartonTBox.Left - label5.Width - 1;
+                CartonTLabel.Left = CartonTBox.Left - CartonTLabel.Width - 1;
                 CylinderOrientCombo.Top = ChargeTypeCombo.Top + ChargeTypeCombo.Height + 1;
                 CylinderOrientCombo.Left = ChargeTypeCombo.Left;
                 CylinderOrientLabel.Top = CylinderOrientCombo.Top + 3;
@@ -508,9 +508,9 @@ namespace Ori_Manual_Loading_Pattern
                 ChargeWeightBox.Top = BoxHBox.Top + BoxHBox.Height + 1;
                 ChargeWeightlabel.Left = ChargeWeightBox.Left - ChargeWeightlabel.Width + 2;
                 ChargeWeightlabel.Top = ChargeWeightBox.Top + 2;
-                label6.Top = ChargeWeightlabel.Top;
-                label6.Left = ChargeWeightBox.Left + ChargeWeightBox.Width;
-                label6.Visible = true;
+                ChargeWeightNoteLabel.Top = ChargeWeightlabel.Top;
+                ChargeWeightNoteLabel.Left = ChargeWeightBox.Left + ChargeWeightBox.Width;
+                ChargeWeightNoteLabel.Visible = true;
                 ChargeWeightlabel.Visible = true;
                 ChargeWeightBox.Visible = true;
                 // The container boxes are inputs in this mode. They are reparented into the input
@@ -546,16 +546,16 @@ namespace Ori_Manual_Loading_Pattern
                 Contain_WLimitBox.Top = ContHeigEdit.Top + ContHeigEdit.Height + 2;
                 Contain_WLimitLabel.Top = Contain_WLimitBox.Top + 2;
                 Contain_WLimitLabel.Left = Contain_WLimitBox.Left - Contain_WLimitLabel.Width - 1;
-                label10.Top = Contain_WLimitLabel.Top;
-                label10.Left = Contain_WLimitBox.Left + Contain_WLimitBox.Width;
-                label10.Visible = true;
+                Contain_WLimitNoteLabel.Top = Contain_WLimitLabel.Top;
+                Contain_WLimitNoteLabel.Left = Contain_WLimitBox.Left + Contain_WLimitBox.Width;
+                Contain_WLimitNoteLabel.Visible = true;
                 Contain_WLimitLabel.Visible = true;
                 Contain_WLimitBox.Visible = true;
                 // This caption is always English here; the Chinese branch below replaces it with
                 // the (4) caption.
                 InnerSideLabel.Text = "(3) Add Inner sides in container (mm)";
                 InnerSideLabel.Top = Contain_WLimitBox.Top + Contain_WLimitBox.Height + 16;
-                label9.Top = InnerSideLabel.Top;
+                InnerSideNoteLabel.Top = InnerSideLabel.Top;
                 BottomTbox.Top = InnerSideLabel.Top + InnerSideLabel.Height + 2;
                 TopTbox.Top = BottomTbox.Top;
                 BottomLabel.Top = BottomTbox.Top + 2;
@@ -568,12 +568,12 @@ namespace Ori_Manual_Loading_Pattern
                 FrontTbox.Top = BackTbox.Top;
                 BackLabel.Top = BackTbox.Top + 2;
                 FrontLabel.Top = FrontTbox.Top + 2;
-                label16.Visible = false;
+                CalcNoteLabel.Visible = false;
                 DoCalBtn.Top = BackTbox.Top + BackTbox.Height + 12;
                 // The panel height follows the calculate button, so the layout above fixes how
                 // tall the input panel is.
                 InputSizePanel.Height = DoCalBtn.Top + DoCalBtn.Height + 2;
-                InputInfoPanel.Width = label10.Left + label10.Width + 10;
+                InputInfoPanel.Width = Contain_WLimitNoteLabel.Left + Contain_WLimitNoteLabel.Width + 10;
 
 
                 CalculationPanel.Dock = DockStyle.Fill;
@@ -655,20 +655,20 @@ namespace Ori_Manual_Loading_Pattern
                 if (!Is_max_loding)
                 {
                     ReqNumUnitlabel.Text = "(2) 要求装多少件货品";
-                    label5.Text = "(3) 材料厚度(mm)";
-                    label16.Text = "下表列出所有装填方式及相应的表面积";
+                    CartonTLabel.Text = "(3) 材料厚度(mm)";
+                    CalcNoteLabel.Text = "下表列出所有装填方式及相应的表面积";
                 }
                 else
                 {
-                    label5.Text = "有效利用空间 (%)";
+                    CartonTLabel.Text = "有效利用空间 (%)";
                     ReqNumUnitlabel.Text = "装填货品件数";
                 }
-                label8.Text = "（此项如果不填，只计算装箱内尺寸)";
+                CartonTNoteLabel.Text = "（此项如果不填，只计算装箱内尺寸)";
                 InnerSideLabel.Text = "(4) 内垫(mm)";
-                label6.Text = "(可以不填写)";
-                label9.Text = "(可以不填写)";
-                label10.Text = "(可以不填写)";
-                label9.Left = InnerSideLabel.Left + InnerSideLabel.Width;
+                ChargeWeightNoteLabel.Text = "(可以不填写)";
+                InnerSideNoteLabel.Text = "(可以不填写)";
+                Contain_WLimitNoteLabel.Text = "(可以不填写)";
+                InnerSideNoteLabel.Left = InnerSideLabel.Left + InnerSideLabel.Width;
                 TopLabel.Text = "顶垫";
                 // The extra semicolon is an empty statement and does nothing.
                 TopLabel.Left -= 1; ;
@@ -682,12 +682,12 @@ namespace Ori_Manual_Loading_Pattern
                 BottomLabel.Left = LeftLabel.Left;
                 DoCalBtn.Text = "进行计算";
                 DoCalBtn.Width -= 15;
-                label16.Left = DoCalBtn.Left + DoCalBtn.Width;
+                CalcNoteLabel.Left = DoCalBtn.Left + DoCalBtn.Width;
 
                 ContainerLabel.Text = "计算装箱尺寸(mm)";
-                label7.Text = "内尺寸         外尺寸";
-                label12.Text = "平均每件货品消耗材料";
-                label13.Text = "(平方米)";
+                InnerOuterLabel.Text = "内尺寸         外尺寸";
+                MaterialSpendingLabel.Text = "平均每件货品消耗材料";
+                MaterialUnitLabel.Text = "(平方米)";
                 Widthlabel.Text = "宽(W)";
                 Depthlabel.Text = "长(D)";
                 Heightlabel.Text = "高(H)";
@@ -697,7 +697,7 @@ namespace Ori_Manual_Loading_Pattern
                 if (!Is_max_loding)
                 {
                     Widthlabel.Left -= 1;
-                    label7.Left -= 6;
+                    InnerOuterLabel.Left -= 6;
                 }
                 // Rebuilding the shape list resets the selection to the first item, again under
                 // inner_operation so no handler reacts.
@@ -713,7 +713,7 @@ namespace Ori_Manual_Loading_Pattern
             {
                 if (Is_max_loding)
                 {
-                    label5.Text = "Occupancy (%)";
+                    CartonTLabel.Text = "Occupancy (%)";
                     ReqNumUnitlabel.Text = "Number of charge units";
                 }
                 BegLabel.Text = "Begin";
@@ -746,20 +746,20 @@ namespace Ori_Manual_Loading_Pattern
                 ReqNumUnitlabel.Left = ReqNumUnitBox.Left - ReqNumUnitlabel.Width;
                 CartonTBox.Width = ReqNumUnitBox.Width;
                 CartonTBox.Left = ReqNumUnitBox.Left;
-                label5.Left = CartonTBox.Left - label5.Width;
+                CartonTLabel.Left = CartonTBox.Left - CartonTLabel.Width;
                 // The warning sits just under the read-only results; it is hidden until needed and
                 // shown in red.
-                label16.Top = CartonTBox.Top + CartonTBox.Height +1;
-                label16.Left = ReqNumUnitlabel.Left-10;
-                label16.Visible = false;
-                label16.ForeColor = Color.Red;
+                CalcNoteLabel.Top = CartonTBox.Top + CartonTBox.Height +1;
+                CalcNoteLabel.Left = ReqNumUnitlabel.Left-10;
+                CalcNoteLabel.Visible = false;
+                CalcNoteLabel.ForeColor = Color.Red;
             }
             else
             {
                 // In carton mode the boxes follow their labels instead, placed just to the right
                 // of the final label widths.
                 ReqNumUnitBox.Left = ReqNumUnitlabel.Left + ReqNumUnitlabel.Width;
-                CartonTBox.Left = label5.Left+label5.Width;
+                CartonTBox.Left = CartonTLabel.Left+CartonTLabel.Width;
             }
         }
     }

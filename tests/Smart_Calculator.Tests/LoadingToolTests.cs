@@ -146,7 +146,7 @@ namespace Smart_Calculator.Tests
                 Ui.Click(tool, "DoCalBtn");
                 Assert.Equal("1x2+1x1 = 3", grid.Rows[1].Cells[1].Value);
                 grid.CurrentCell = grid.Rows[1].Cells[0];
-                Assert.Equal(Glob.mix_atof(grid.Rows[1].Cells[2].Value.ToString()) / 3, Glob.mix_atof(Box(tool, "MaterialSpedingBox").Text), 5);
+                Assert.Equal(Glob.mix_atof(grid.Rows[1].Cells[2].Value.ToString()) / 3, Glob.mix_atof(Box(tool, "MaterialSpendingBox").Text), 5);
             });
         }
 
