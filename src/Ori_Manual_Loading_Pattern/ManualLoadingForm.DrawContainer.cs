@@ -7,18 +7,8 @@ using Microsoft.Win32;
 namespace Ori_Manual_Loading_Pattern
 {
     /// <summary>
-    /// Maximum container input strategy and user manually input form
-    /// //Inherited Form about some form function: 
-    // // Implements the IDisposable interface, manually clean up for unmanaged resources.
-    // A visual form component that can display a user interface (UI), and includes
-    // the following classes:  
-    //     FormAutoScaleMode 
-    //     DockStyle 
-    //     Point
-    //    Rectangle 
-    //    Size 
-    //    SizeConverter 
-    // </summary>
+    /// Drawing of the container: its edges, its inner sides (padding) and the cleared picture.
+    /// </summary>
     public partial class ManualLoadingForm : Form
     {
         /// <summary>
@@ -288,7 +278,8 @@ namespace Ori_Manual_Loading_Pattern
             }
         }
         /// <summary>
-        /// save the manual input message in the form of excel
+        /// Saves the current sheet to its month file (when its inputs are complete), then clears
+        /// every input for a new sheet.
         /// </summary>
         /// <param name="sender"> who trigger this event</param>
         /// <param name="e">event arguments </param>
@@ -352,7 +343,8 @@ namespace Ori_Manual_Loading_Pattern
         }
 
         /// <summary>
-        /// get data from Excel file and show them in the textbox
+        /// Saves the current sheet, then opens the list of stored sheets and reads the chosen one
+        /// into the inputs.
         /// </summary>
         /// <param name="sender"> who send this event</param>
         /// <param name="e">event arguments </param>

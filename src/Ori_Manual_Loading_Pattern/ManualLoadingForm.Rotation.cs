@@ -147,7 +147,7 @@ namespace Ori_Manual_Loading_Pattern
                     last_refbox_absolute_px[ca1] = box_pxx[ca1];
                     last_refbox_absolute_pz[ca1] = box_pzz[ca1];
                 }
-            // Puts the shared box tables back to the false setting after the true call at 35 used
+            // Puts the shared box tables back to the false setting after the true call above used
             // them for the reference box; the return value is not needed here.
             Get_Box_Size_Coordinates_Pixels_With_origin_At_Its_Centre(false);
         }

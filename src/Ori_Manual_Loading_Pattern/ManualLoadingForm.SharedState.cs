@@ -12,7 +12,7 @@ namespace Ori_Manual_Loading_Pattern {
     {
         public static bool Is_max_loding = false;
 
-        // Original point of phantom
+        // Outer corners of the container before rotation: x width, y depth, z height.
         public static double[] contain_orix0 = new double[8];
         /// <summary>
         /// Each of these arrays holds the eight corners of the container, so indices 0 to 7 are
@@ -21,13 +21,13 @@ namespace Ori_Manual_Loading_Pattern {
         public static double[] contain_oriy0 = new double[8];
         public static double[] contain_oriz0 = new double[8];
 
-        // NEW rotated NEW coordinate system
+        // Inner corners (the outer ones less the padding) before rotation.
         public static double[] contain_x0 = new double[8];
         public static double[] contain_y0 = new double[8];
         public static double[] contain_z0 = new double[8];
         /// <summary>
-        /// The ori arrays keep the unrotated corners apart from the rotated ones, so a rotation can
-        /// be redone from the start and errors do not build up.
+        /// The same corners after the view rotations, contain_ori* outer and contain_* inner. They are
+        /// rebuilt from the unrotated *0 arrays each time, so errors do not build up.
         /// </summary>
         public static double[] contain_orix = new double[8];
         public static double[] contain_oriy = new double[8];
@@ -55,7 +55,7 @@ namespace Ori_Manual_Loading_Pattern {
         //------------------------------------------------------
         // Information collected from LoadBoxListFile()
         //
-        public static double[,] box_x0 = new double[6,8];  // Original box point (box rotate cross it z axis!)
+        public static double[,] box_x0 = new double[6,8];  // Unrotated box corners about the box centre
         /// <summary>
         /// The first index picks one of six sides or views and the second one of eight corners.
         /// </summary>
@@ -87,9 +87,9 @@ namespace Ori_Manual_Loading_Pattern {
         /// <summary>
         /// Any value other than 0 or 1 is not covered by this comment.
         /// </summary>
-        public static int language = 0;   // 0f English, 1 for Chinese.
+        public static int language = 0;   // 0 for English, 1 for Chinese.
 
-        public static int tot_num_boxes = 0;   // Total number of boxes, need for eventual layering procedure
+        public static int tot_num_boxes = 0;   // Number of boxes placed and drawn
 
         public static int[] box_orient = new int[5000];   // Original box orientation!
         public static double[] box_cenx0 = new double[5000];
