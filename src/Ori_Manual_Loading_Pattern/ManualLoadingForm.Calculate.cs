@@ -808,15 +808,15 @@ namespace Ori_Manual_Loading_Pattern
 
             // 主間隔が円筒直径に等しい場合　=> 間に隙間が少ない場合　
             int n0 = num_units_perlayer;
-            int rows, cols, r, c, best_row, best_volume0, best_volume1, be_col;
+            int rows, cols, r, c, best_row, best_per_mainRow, best_per_subRow, be_col;
             double tmp0;
-            double cont_volume, find_minvalue;
+            double cont_surface, find_minvalue;
             int rowcols_int;
             double hh, width_length;
 
             best_row = 0;
-            best_volume0 = 0;
-            best_volume1 = 0;
+            best_per_mainRow = 0;
+            best_per_subRow = 0;
             be_col = 0;
 
             hh = num_layers * box_H + form_iheig;
@@ -852,23 +852,23 @@ namespace Ori_Manual_Loading_Pattern
                                 //容器奥行  = 入り数の組み合わせ(r,l)のlの数 * (0.5 * 箱奥行 x Math.Sqrt(3.0)) + 入り数の組み合わせ(r,l)のrの数 * 箱奥行　＋　隙間
 
                                 // 全体表面積による別の　検討方法
-                                cont_volume = 2.0 * (width_length * tmp0 + width_length * hh + tmp0 * hh);
+                                cont_surface = 2.0 * (width_length * tmp0 + width_length * hh + tmp0 * hh);
 
                                 if (find_minvalue < 0)
                                 {
                                     best_row = rowcols_int;         //　主列配列列数
                                     be_col = rows;                  //　副列 
-                                    best_volume0 = r;               //　主列数
-                                    best_volume1 = c;               //　副列数
-                                    find_minvalue = cont_volume;
+                                    best_per_mainRow = r;               //　主列数
+                                    best_per_subRow = c;               //　副列数
+                                    find_minvalue = cont_surface;
                                 }
-                                else if (find_minvalue > cont_volume)
+                                else if (find_minvalue > cont_surface)
                                 {
                                     best_row = rowcols_int;
                                     be_col = rows;
-                                    best_volume0 = r;
-                                    best_volume1 = c;
-                                    find_minvalue = cont_volume;
+                                    best_per_mainRow = r;
+                                    best_per_subRow = c;
+                                    find_minvalue = cont_surface;
                                 }
                             }
                         }
@@ -880,9 +880,9 @@ namespace Ori_Manual_Loading_Pattern
             if (find_minvalue > 0)
             {
                 num_mainRows = best_row;
-                num_per_mainRows = best_volume0;
+                num_per_mainRows = best_per_mainRow;
                 num_subRows = be_col;
-                num_per_subRows = best_volume1;
+                num_per_subRows = best_per_subRow;
 
                 // When the two row lengths match, the offset sub-rows stick out by half a
                 // diameter.
@@ -947,8 +947,8 @@ namespace Ori_Manual_Loading_Pattern
 
             double min_now_width = 0.0;
             double min_now_length = 0.0;
-            double hh, width, length;
-            double volume1, volume2;
+            double hh, orient1_width, orient1_length;
+            double orient0_width, orient0_length;
             int n_col1, n_col2;
 
             n_col1 = -1;
@@ -971,24 +971,24 @@ namespace Ori_Manual_Loading_Pattern
                 {
                     if (num_orient0 % r == 0)
                     {
-                        volume1 = r * box_W;             // 箱を方向0で配置したときの横方向の寸法
-                        volume2 = num_orient0 / r * box_D;   // 箱を方向0で配置したときの奥行方向の寸法 
+                        orient0_width = r * box_W;             // 箱を方向0で配置したときの横方向の寸法
+                        orient0_length = num_orient0 / r * box_D;   // 箱を方向0で配置したときの奥行方向の寸法 
 
                         for (i = 1; i <= num_orient1; i++)
                         {
                             if (num_orient1 % i == 0)
                             {
-                                width = i * box_D;                     // 箱を方向１で配置したときの横方向の寸法
-                                length = num_orient1 / i * box_W;      // 箱を方向１で配置したときの奥行方向の寸法
+                                orient1_width = i * box_D;                     // 箱を方向１で配置したときの横方向の寸法
+                                orient1_length = num_orient1 / i * box_W;      // 箱を方向１で配置したときの奥行方向の寸法
 
                                 // Mode 0: the groups sit side by side, the widths add up, and the
                                 // longer depth decides the container depth.
-                                now_width = volume1 + width + form_iwid;
-                                now_length = (volume2 > length ? volume2 : length) + form_ilen;
+                                now_width = orient0_width + orient1_width + form_iwid;
+                                now_length = (orient0_length > orient1_length ? orient0_length : orient1_length) + form_ilen;
 
                                 // (1)箱を方向0：横を向けて配置し,方向1：縦を向けて配置する場合。
                                 // 箱幅寸法を比較し、許容誤差範囲内にあるとき
-                                if (Math.Abs(volume2 - length) <= hanbetsu_ok_sa)
+                                if (Math.Abs(orient0_length - orient1_length) <= hanbetsu_ok_sa)
                                 {
                                     // 表面積　=　2 x (幅　x　奥行　＋　幅　x　高さ　＋奥行　x　高さ）
                                     cont_surface = 2.0 * (now_width * now_length + now_width * hh + now_length * hh);
@@ -1023,12 +1023,12 @@ namespace Ori_Manual_Loading_Pattern
 
                                 // Mode 1: the groups sit one behind the other, the depths add up,
                                 // and the wider group decides the container width.
-                                now_width = (volume1 > width ? volume1 : width) + form_iwid;
-                                now_length = volume2 + length + form_ilen;
+                                now_width = (orient0_width > orient1_width ? orient0_width : orient1_width) + form_iwid;
+                                now_length = orient0_length + orient1_length + form_ilen;
 
                                 // (2) 箱を方向0：縦を向けて配置し,方向1：横を向けて配置する場合。
                                 // 箱高さ寸法を比較し、許容誤差範囲内にあるとき
-                                if (Math.Abs(volume1 - width) <= hanbetsu_ok_sa)
+                                if (Math.Abs(orient0_width - orient1_width) <= hanbetsu_ok_sa)
                                 {
                                     cont_surface = 2.0 * (now_width * now_length + now_width * hh + now_length * hh);
                                     if (min_val < 0)
