@@ -250,7 +250,7 @@ namespace Ori_Manual_Loading_Pattern
 
 
         /// <summary>
-        /// clear 8 points of the container and each coordinates after rotation
+        /// Clears the picture and puts the view back to its default angles, with no user rotation.
         /// </summary>
         private void Clear_Graphics_Reset_rotation_angle()
         {
