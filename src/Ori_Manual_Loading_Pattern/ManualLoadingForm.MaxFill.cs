@@ -477,14 +477,14 @@ namespace Ori_Manual_Loading_Pattern
                         Draw_Container_Back_Lines_InnerSides_Planes(false);
                         Draw_Container_Front_Lines_InnerSides(false);
 
-                        num_circles = form_tot_num_boxes;
+                        num_shown = form_tot_num_boxes;
 
                         if (form_weight_limit_units > 0 && (form_weight_limit_units < form_tot_num_boxes))
                         {
-                            num_circles = form_weight_limit_units;
+                            num_shown = form_weight_limit_units;
                         }
 
-                        ReqNumUnitBox.Text = num_circles.ToString();
+                        ReqNumUnitBox.Text = num_shown.ToString();
                         CartonTBox.Text = "";
 
                         return form_tot_num_boxes;
@@ -511,14 +511,14 @@ namespace Ori_Manual_Loading_Pattern
                         Draw_Container_Back_Lines_InnerSides_Planes(false);
                         Draw_Container_Front_Lines_InnerSides(false);
 
-                        num_circles = form_tot_num_boxes;
+                        num_shown = form_tot_num_boxes;
 
                         if (form_weight_limit_units > 0 && (form_weight_limit_units < form_tot_num_boxes))
                         {
-                            num_circles = form_weight_limit_units;
+                            num_shown = form_weight_limit_units;
                         }
 
-                        ReqNumUnitBox.Text = num_circles.ToString();
+                        ReqNumUnitBox.Text = num_shown.ToString();
                         CartonTBox.Text = "";
 
                         return form_tot_num_boxes;
@@ -545,14 +545,14 @@ namespace Ori_Manual_Loading_Pattern
                         Draw_Container_Back_Lines_InnerSides_Planes(false);
                         Draw_Container_Front_Lines_InnerSides(false);
 
-                        num_circles = form_tot_num_boxes;
+                        num_shown = form_tot_num_boxes;
 
                         if (form_weight_limit_units > 0 && (form_weight_limit_units < form_tot_num_boxes))
                         {
-                            num_circles = form_weight_limit_units;
+                            num_shown = form_weight_limit_units;
                         }
 
-                        ReqNumUnitBox.Text = num_circles.ToString();
+                        ReqNumUnitBox.Text = num_shown.ToString();
                         CartonTBox.Text = "";
 
                         return form_tot_num_boxes;
@@ -632,14 +632,14 @@ namespace Ori_Manual_Loading_Pattern
                         Draw_Container_Back_Lines_InnerSides_Planes(false);
                         Draw_Container_Front_Lines_InnerSides(false);
 
-                        num_circles = form_tot_num_boxes;
+                        num_shown = form_tot_num_boxes;
 
                         if (form_weight_limit_units > 0 && (form_weight_limit_units < form_tot_num_boxes))
                         {
-                            num_circles = form_weight_limit_units;
+                            num_shown = form_weight_limit_units;
                         }
 
-                        ReqNumUnitBox.Text = num_circles.ToString();
+                        ReqNumUnitBox.Text = num_shown.ToString();
                         CartonTBox.Text = "";
 
                         return form_tot_num_boxes;

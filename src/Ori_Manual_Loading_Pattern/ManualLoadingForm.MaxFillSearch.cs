@@ -328,24 +328,24 @@ namespace Ori_Manual_Loading_Pattern
 		int Simple_No_Orient_Limit_Cylinder_MaxFillCal(double tW, double tD, double tH)
 		{
 			form_tot_num_cylinders = 0;
-			int remove_orient0, remove_orient1, remove_orient2, remove_orient3, remove_orient4, remove_orient5;
-			int n0 = Three_Dimension_Cylinder_MaxFillCal(tH, tW, tD, form_cyn_D, form_cyn_L, out remove_orient0);
-			form_cyn_orient = 4 + remove_orient0; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
-			int n1 = Three_Dimension_Cylinder_MaxFillCal(tH, tD, tW, form_cyn_D, form_cyn_L, out remove_orient1);
-			form_cyn_orient = 2 + remove_orient1; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
-			int n2 = Three_Dimension_Cylinder_MaxFillCal(tW, tD, tH, form_cyn_D, form_cyn_L, out remove_orient2);
-			form_cyn_orient = 0 + remove_orient2; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
+			int layout_swap0, layout_swap1, layout_swap2;
+			int n0 = Three_Dimension_Cylinder_MaxFillCal(tH, tW, tD, form_cyn_D, form_cyn_L, out layout_swap0);
+			form_cyn_orient = 4 + layout_swap0; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
+			int n1 = Three_Dimension_Cylinder_MaxFillCal(tH, tD, tW, form_cyn_D, form_cyn_L, out layout_swap1);
+			form_cyn_orient = 2 + layout_swap1; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
+			int n2 = Three_Dimension_Cylinder_MaxFillCal(tW, tD, tH, form_cyn_D, form_cyn_L, out layout_swap2);
+			form_cyn_orient = 0 + layout_swap2; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
 			form_tot_num_cylinders = n2;
 			// Each call overwrites shared state (form_cyn_layers and the form_circle_* counts).
 			// The winner is therefore re-run so that this state matches the returned count.
 			if(n2<n1 || n2<n0) {
 				if(n1>=n0) {
-					n1 = Three_Dimension_Cylinder_MaxFillCal(tH, tD, tW, form_cyn_D, form_cyn_L, out remove_orient1);
-					form_cyn_orient = 2 + remove_orient1; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
+					n1 = Three_Dimension_Cylinder_MaxFillCal(tH, tD, tW, form_cyn_D, form_cyn_L, out layout_swap1);
+					form_cyn_orient = 2 + layout_swap1; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
 					form_tot_num_cylinders = n1;
 				} else {
-					n0 = Three_Dimension_Cylinder_MaxFillCal(tH, tW, tD, form_cyn_D, form_cyn_L, out remove_orient0);
-					form_cyn_orient = 4 + remove_orient0; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
+					n0 = Three_Dimension_Cylinder_MaxFillCal(tH, tW, tD, form_cyn_D, form_cyn_L, out layout_swap0);
+					form_cyn_orient = 4 + layout_swap0; // rotation: 0(wdh)-1(whd)-2(dwh)-3(dhw)-4(hwd)-5(hdw)
 					form_tot_num_cylinders = n0;
 				}
 			}

@@ -166,10 +166,10 @@ namespace Ori_Manual_Loading_Pattern {
         // Information collectd from MapPlaneInfoFile()
         public static bool plane_map = false;
         /// <summary>
-        /// -1 means no sheet has been generated yet.
+        /// The box that was current before cur_box_idx; -1 means none.
         /// </summary>
-        public static int last_cur_box_idx = -1;  // Used when generating sheets
-        public static int cur_box_idx = 0; // Used by ReloadListUsingStackSections(),  back track one position each time called
+        public static int last_cur_box_idx = -1;
+        public static int cur_box_idx = 0; // The current box, the one the shift buttons move
 
         // Used to track positions of boxes within possibly multiple
         // Brag planes   max 1000 allowed, more than 4 planes is unlikly
