@@ -80,7 +80,7 @@ namespace Ori_Manual_Loading_Pattern
             else if (str_in[in_len - 1] == 960) // π
             {
                 if (in_len - 1 == 0)
-                    return 3.141592653589793;   // π
+                    return Math.PI;
                 else
                     num_str = str_in.Substring(0, (in_len - 1));
             }
@@ -128,11 +128,11 @@ namespace Ori_Manual_Loading_Pattern
             // The suffix is read again from the untouched input, because num_str no longer holds
             // it.
             if (str_in[in_len - 1] == 'e')
-                out_double *= 2.718281828459045;
+                out_double *= Math.E;
             else if (str_in[in_len - 1] == 176) // °
                 out_double *= 0.017453292519943295;   // degree to radian
             else if (str_in[in_len - 1] == 960) // π
-                out_double *= 3.141592653589793;
+                out_double *= Math.PI;
 
             return out_double;
         }   // double mix_atof(string text)   

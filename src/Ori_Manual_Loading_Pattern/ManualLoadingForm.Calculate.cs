@@ -37,12 +37,11 @@ namespace Ori_Manual_Loading_Pattern
                 // box go back to their start state.
                 this.Clear_Graphics();
 
-                double PI = 3.141592653589793;
                 // The start view is tilted +30° about X and −30° about Z, with no turn about Y.
                 // Any user rotation is dropped.
-                Xalpha = (PI / 6.0);
+                Xalpha = (Math.PI / 6.0);
                 Ybeta = 0;
-                Zfi = (-PI / 6.0);
+                Zfi = (-Math.PI / 6.0);
                 rot_Xalpha = 0;
                 rot_Ybeta = 0;
                 rot_Zfi = 0;
@@ -200,7 +199,7 @@ namespace Ori_Manual_Loading_Pattern
 
                     // The cylinder volume here is π·(W/2)²·H, with the diameter W taken from the
                     // width box.
-                    double chg_box_vol = 0.25 * 3.141592653589793 * Glob.mix_atof(BoxWBox.Text) * Glob.mix_atof(BoxWBox.Text) * Glob.mix_atof(BoxHBox.Text);
+                    double chg_box_vol = 0.25 * Math.PI * Glob.mix_atof(BoxWBox.Text) * Glob.mix_atof(BoxWBox.Text) * Glob.mix_atof(BoxHBox.Text);
 
                     int max_count = 10000;
                     if (chg_box_vol * max_count < cont_vol)

@@ -53,7 +53,7 @@ namespace Ori_Manual_Loading_Pattern
       // Scales the largest container edge to 36% of the larger paint box side. For example, with a
       // 1000x600 box and a 2000 mm largest edge, this gives 0.18 px/mm, so that edge is drawn 360
       // px long.
-      pixels_per_mm = 0.36*((double)maxWidthHeight/contain_maxD);
+      pixels_per_mm = 0.36*(maxWidthHeight/contain_maxD);
       // In plane map mode the origin moves to three quarters of the width, which leaves the left
       // part free. The profile origin below is always at 3/10 of the width.
       if(!plane_map){

@@ -549,7 +549,6 @@ namespace Ori_Manual_Loading_Pattern
             P4Label.Visible = false;
             P5Label.Visible = false;
 
-            Double HALF_PI = Math.PI;
             Int32 j;
 
             if (plane_map == false)
@@ -581,14 +580,14 @@ namespace Ori_Manual_Loading_Pattern
             //we should set plane map to false
             plane_map = false;
 
-            // The default view angles are +1/6 and -1/6 of HALF_PI about X and Z, and the
+            // The default view angles are +1/6 and -1/6 of π about X and Z, and the
             // accumulated user rotations are zeroed.
-            Xalpha = HALF_PI / (double)6;
-            Ybeta = (double)0;
-            Zfi = -HALF_PI / (double)6;
-            rot_Xalpha = (double)0;
-            rot_Ybeta = (double)0;
-            rot_Zfi = (double)0;
+            Xalpha = Math.PI / 6;
+            Ybeta = 0.0;
+            Zfi = -Math.PI / 6;
+            rot_Xalpha = 0.0;
+            rot_Ybeta = 0.0;
+            rot_Zfi = 0.0;
 
             if (Get_Container_Coordinates_mm_Pixels() == true)
             {

@@ -214,15 +214,15 @@ public partial class ManualLoadingForm : Form
 						{
 						// Layer centre height: the container floor plus half a box, plus one full
 						// box height for each layer below.
-						cenz = contain_z0[0] + ((double)i + 0.5) * box_H;
+						cenz = contain_z0[0] + (i + 0.5) * box_H;
 						for (iby = 0; iby < tmp_lay1_boxd_num; iby++)
 							{
 							// Rows step from the contain_y0[4] edge in the negative Y direction,
 							// one box depth per row.
-							ceny = contain_y0[4] - ((double)iby + 0.5) * box_D;
+							ceny = contain_y0[4] - (iby + 0.5) * box_D;
 							for (ibx = 0; ibx < tmp_lay1_boxw_num; ibx++)
 								{
-								cenx = contain_x0[0] + ((double)ibx + 0.5) * box_W;
+								cenx = contain_x0[0] + (ibx + 0.5) * box_W;
 								box_cenz0[tot_num_boxes] = cenz;
 								box_cenx0[tot_num_boxes] = cenx;
 								box_ceny0[tot_num_boxes] = ceny;
@@ -236,10 +236,10 @@ public partial class ManualLoadingForm : Form
 							{
 							// Buffer boxes are turned, so along Y they step by box_W and along X
 							// they step by box_D.
-							ceny = bufr_y - ((double)iby + 0.5) * box_W;
+							ceny = bufr_y - (iby + 0.5) * box_W;
 							for (ibx = 0; ibx < tmp_bufr_boxw_num; ibx++)
 								{
-								cenx = contain_x0[0] + ((double)ibx + 0.5) * box_D;
+								cenx = contain_x0[0] + (ibx + 0.5) * box_D;
 								box_cenz0[tot_num_boxes] = cenz;
 								box_cenx0[tot_num_boxes] = cenx;
 								box_ceny0[tot_num_boxes] = ceny;
@@ -280,13 +280,13 @@ public partial class ManualLoadingForm : Form
 					ceny = 0.0;
 					for (i = 0; i < num_layers; i++)
 						{
-						cenz = contain_z0[0] + ((double)i + 0.5) * box_H;
+						cenz = contain_z0[0] + (i + 0.5) * box_H;
 						for (iby = 0; iby < tmp_lay1_boxd_num; iby++)
 							{
-							ceny = contain_y0[4] - ((double)iby + 0.5) * box_D;
+							ceny = contain_y0[4] - (iby + 0.5) * box_D;
 							for (ibx = 0; ibx < tmp_lay1_boxw_num; ibx++)
 								{
-								cenx = contain_x0[0] + ((double)ibx + 0.5) * box_W;
+								cenx = contain_x0[0] + (ibx + 0.5) * box_W;
 								box_cenz0[tot_num_boxes] = cenz;
 								box_cenx0[tot_num_boxes] = cenx;
 								box_ceny0[tot_num_boxes] = ceny;
@@ -300,10 +300,10 @@ public partial class ManualLoadingForm : Form
 							{
 							// Side buffer rows start again from the same front edge as the main
 							// group, stepping by box_W because the boxes are turned.
-							ceny = contain_y0[4] - ((double)iby + 0.5) * box_W;
+							ceny = contain_y0[4] - (iby + 0.5) * box_W;
 							for (ibx = 0; ibx < tmp_bufr_boxw_num; ibx++)
 								{
-								cenx = bufr_x + ((double)ibx + 0.5) * box_D;
+								cenx = bufr_x + (ibx + 0.5) * box_D;
 								box_cenz0[tot_num_boxes] = cenz;
 								box_cenx0[tot_num_boxes] = cenx;
 								box_ceny0[tot_num_boxes] = ceny;
@@ -332,13 +332,13 @@ public partial class ManualLoadingForm : Form
 				tot_num_layers = 0;
 				for (i = 0; i < num_layers; i++)
 					{
-					cenz = contain_z0[0] + ((double)i + 0.5) * box_H;
+					cenz = contain_z0[0] + (i + 0.5) * box_H;
 					for (iby = 0; iby < tmp_dim2_num; iby++)
 						{
-						ceny = contain_y0[4] - ((double)iby + 0.5) * box_D;
+						ceny = contain_y0[4] - (iby + 0.5) * box_D;
 						for (ibx = 0; ibx < tmp_dim1_num; ibx++)
 							{
-							cenx = contain_x0[0] + ((double)ibx + 0.5) * box_W;
+							cenx = contain_x0[0] + (ibx + 0.5) * box_W;
 							box_cenz0[tot_num_boxes] = cenz;
 							box_cenx0[tot_num_boxes] = cenx;
 							box_ceny0[tot_num_boxes] = ceny;
