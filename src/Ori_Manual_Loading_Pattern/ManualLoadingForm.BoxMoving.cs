@@ -707,7 +707,7 @@ namespace Ori_Manual_Loading_Pattern
                 plabel[i].Visible = false;
             }
 
-            int julei;
+            int corner;
             Pen silver_pen = new Pen( Color.Silver, 2 );
             for( int i = 0; i < 5; i++ ) {
                 if( last_plane_px[i, 0] >= 0 && last_plane_pz[i, 0] >= 0 ) {     // it has been drawn
@@ -719,9 +719,9 @@ namespace Ori_Manual_Loading_Pattern
                     g.DrawLine( silver_pen, last_plane_px[i, 1], last_plane_pz[i, 1], last_plane_px[i, 2], last_plane_pz[i, 2] );
                     g.DrawLine( silver_pen, last_plane_px[i, 2], last_plane_pz[i, 2], last_plane_px[i, 3], last_plane_pz[i, 3] );
                     g.DrawLine( silver_pen, last_plane_px[i, 3], last_plane_pz[i, 3], last_plane_px[i, 0], last_plane_pz[i, 0] );
-                    for( julei = 0; julei < 8; julei++ ) {
-                        last_plane_px[i, julei] = -1;
-                        last_plane_pz[i, julei] = -1;
+                    for( corner = 0; corner < 8; corner++ ) {
+                        last_plane_px[i, corner] = -1;
+                        last_plane_pz[i, corner] = -1;
                     }
                 }
             }

@@ -437,10 +437,10 @@ namespace Ori_Manual_Loading_Pattern
             {    // 貨品の梱包材の厚さ、寸法Ｅ
                 // The carton wall counts on both sides of every axis. For example, a thickness of
                 // 3 adds 6 to the width, the length and the height.
-                double cartoon_use_size = 2.0 * Glob.mix_atof(CartonTBox.Text);
-                form_iwid += cartoon_use_size;
-                form_ilen += cartoon_use_size;
-                form_iheig += cartoon_use_size;
+                double carton_use_size = 2.0 * Glob.mix_atof(CartonTBox.Text);
+                form_iwid += carton_use_size;
+                form_ilen += carton_use_size;
+                form_iheig += carton_use_size;
             }
 
             box_W = Glob.mix_atof(BoxWBox.Text);
