@@ -12,7 +12,6 @@ using System.Drawing.Drawing2D;             // for zooming line width
 using System.Reflection;                    // for MethodInfo
 using System.Threading;                     // for calc thread
 using System.Windows.Forms.DataVisualization.Charting;  // in add reference  to .NET assembles
-using System.Windows.Forms;
 
 
 
